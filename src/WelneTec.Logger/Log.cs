@@ -1,0 +1,10 @@
+namespace WelneTec.Logger
+{
+    public static class Log
+    {
+        public enum MessageType
+        {
+            Trace
+        }
+    }
+}
