@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.Data.SQLite;
+using System.IO;
 using System.Linq;
 
 namespace FQ_Import_Export
@@ -14,6 +15,22 @@ namespace FQ_Import_Export
         public SqliteWelneTecDatabase()
         {
             _connectionString = ConfigurationManager.ConnectionStrings["Cinix1SQLite"].ConnectionString.Replace("{AppDir}", AppDomain.CurrentDomain.BaseDirectory);
+            if (!File.Exists(new SQLiteConnectionStringBuilder(_connectionString).DataSource))
+                CreateDatabase();
+        }
+
+        private void CreateDatabase()
+        {
+            using (var connection = new SQLiteConnection(_connectionString))
+            {
+                connection.Open();
+
+                var sql = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "Staging.sql"));
+                using (var command = new SQLiteCommand(sql, connection))
+                {
+                    command.ExecuteNonQuery();
+                }
+            }
         }
 
         public WebServiceSetting GetWebServiceSetting(string type)
@@ -620,7 +637,7 @@ namespace FQ_Import_Export
                             command.Parameters.Add(new SQLiteParameter("@FACTORED", creditorInvoice.Factored));
                             command.Parameters.Add(new SQLiteParameter("@REMARKS", creditorInvoice.Remarks));
                             command.Parameters.Add(new SQLiteParameter("@PARTSCHECK_PRTRTN_NO", creditorInvoice.PartsCheckInvoiceNo));
-                            command.Parameters.Add(new SQLiteParameter("@VendorName", creditorInvoice.VendorName));
+                            command.Parameters.Add(new SQLiteParameter("@VENDORNAME", creditorInvoice.VendorName));
                             command.Parameters.Add(new SQLiteParameter("@DELETED", creditorInvoice.Deleted));
 
                             command.CommandText = @"insert into Creditor (ID,VENDOR_ID,INVNO,INVDATE,PONO,ACCOUNT,GST_PAID,ABN,CAPITAL,BAS,DUE,GST_FREE,AMOUNT,GST_AMT,TOTALAMT,FACTORED,REMARKS,PARTSCHECK_PRTRTN_NO,VENDORNAME,DELETED)
@@ -1225,16 +1242,16 @@ namespace FQ_Import_Export
                                 if (account != null)
                                 {                                    
                                     command.Parameters.Add(new SQLiteParameter("@OldAccount", account.OldAccount));
-                                    command.Parameters.Add(new SQLiteParameter("@OldNAME", account.OldName));
+                                    command.Parameters.Add(new SQLiteParameter("@OldName", account.OldName));
                                     command.Parameters.Add(new SQLiteParameter("@NewAccount", gLAccount.NewAccount));
-                                    command.Parameters.Add(new SQLiteParameter("@NewNAME", gLAccount.NewName));
+                                    command.Parameters.Add(new SQLiteParameter("@NewName", gLAccount.NewName));
                                     command.CommandText = @"insert into AccMapping (NewAccount,NewName,OldAccount,OldName)
                                 values (@NewAccount,@NewName,@OldAccount,@OldName)";                                 
                                 }
                                 else
                                 {                   
                                     command.Parameters.Add(new SQLiteParameter("@NewAccount", gLAccount.NewAccount));
-                                    command.Parameters.Add(new SQLiteParameter("@NewNAME", gLAccount.NewName));
+                                    command.Parameters.Add(new SQLiteParameter("@NewName", gLAccount.NewName));
                                     command.CommandText = @"insert into AccMapping (NewAccount,NewName)
                                 values (@NewAccount,@NewName)";
                                 }
