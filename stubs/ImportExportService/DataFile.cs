@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Runtime.Serialization;
 using System.Text.Json;
 using System.Text.Json.Serialization;
@@ -34,12 +33,7 @@ namespace ImportExportServiceStub
             var data = JsonSerializer.Deserialize<ServiceData>(File.ReadAllText(path), options)
                 ?? throw new InvalidDataException($"{path}: no data");
             foreach (var c in data.Companies)
-            {
-                if (string.IsNullOrEmpty(c.CompanyID)) throw new InvalidDataException($"{path}: a company has no CompanyID");
                 c.Users ??= new List<User>();
-            }
-            var twice = data.Companies.GroupBy(c => c.CompanyID, StringComparer.OrdinalIgnoreCase).FirstOrDefault(g => g.Count() > 1);
-            if (twice != null) throw new InvalidDataException($"{path}: company {twice.Key} is listed twice");
             return data;
         }
 
