@@ -76,10 +76,11 @@ namespace FQ_Import_Export.Tests
             Assert.Equal("Inv # ELLADEX7", TestSite.PanelRows("GLTRAN2")[0]["REMARKS"]);
 
             var fService = _site.Client();
-            Assert.Empty(fService.GetUnExportVendorByCompanyID("C1"));
-            Assert.Empty(fService.GetUnExportInvoiceByCompanyID("C1"));
-            Assert.Empty(fService.GetUnExportGLDetailByCompanyID("C1"));
-            Assert.Empty(fService.GetUnExportCreditorPaymentByCompanyID("C1"));
+            Assert.All(new System.Collections.IList[] { fService.GetUnExportVendorByCompanyID("C1"), fService.GetUnExportInsurerByCompanyID("C1"),
+                fService.GetUnExportCustomerByCompanyID("C1"), fService.GetUnExportCreditReturnByCompanyID("C1"), fService.GetUnExportCreditorPaymentByCompanyID("C1"),
+                fService.GetUnExportCreditorInvoiceByCompanyID("C1"), fService.GetUnExportCreditorInvoiceItemByCompanyID("C1"), fService.GetUnExportInvoiceByCompanyID("C1"),
+                fService.GetUnExportInvoiceItemByCompanyID("C1"), fService.GetUnExportInvoicePaymentByCompanyID("C1"), fService.GetUnExportGLDetailByCompanyID("C1"),
+                fService.GetUnExportUnclearedByCompanyID("C1") }, Assert.Empty);
             Assert.Empty(_site.Staging.GetDebtors());
 
             // the service serves them again, the invoice changed and its item deleted
