@@ -23,7 +23,8 @@ namespace FQ_Import_Export.Tests
         /// <summary>A company with a record of each of the 13 kinds, linked as the service links them.</summary>
         private static object Company(string id, decimal invoiceTotal = 110m, bool invoiceItemDeleted = false) => TestSite.Company(id, 1.0m,
             new List<GLAccount> { new GLAccount { NewAccount = "1-1100", NewName = "Cheque Account" }, new GLAccount { NewAccount = "4-1000", NewName = "Sales" } },
-            new List<Vendor> { new Vendor { VendorID = VendorId, Name = "Parts Direct", VendorGLCode = "1-1100", Discount = 2.5m, Street = "1 Main St" } },
+            new List<Vendor> { new Vendor { VendorID = VendorId, Name = "Parts Direct", VendorGLCode = "1-1100", Discount = 2.5m, Street = "1 Main St" },
+                new Vendor { VendorID = Guid.NewGuid(), Name = "Ghost Supplies", Deleted = true } },
             new List<Insurer> { new Insurer { InsurerID = InsurerId, Name = "Allied Insurance", InsurerGLCode = "4-1000", PNET = true } },
             new List<Customer> { new Customer { CustomerID = CustomerId, FullName = "Jane Citizen", Account = "4-1000" } },
             new List<Invoice> { new Invoice { InvoiceID = InvoiceId, InvoiceNo = 7, InvoiceType = 1, Suffix = "", InvoiceDate = Day, Reference = "REF7",
@@ -58,7 +59,7 @@ namespace FQ_Import_Export.Tests
             Assert.Equal(0, _site.ValidateLogin("C1"));
             _site.Import("C1");
 
-            Assert.Equal(new object[] { VendorId.ToString() }, FqIds("Vendor"));
+            Assert.Equal(new object[] { VendorId.ToString() }, FqIds("Vendor")); // not the deleted Ghost Supplies
             Assert.Equal(new object[] { InsurerId.ToString() }, FqIds("Insurer"));
             Assert.Equal(new object[] { CustomerId.ToString() }, FqIds("Customer"));
             Assert.Equal(new object[] { InvoiceItemId.ToString() }, FqIds("Debtor2"));
@@ -76,7 +77,8 @@ namespace FQ_Import_Export.Tests
             Assert.Equal("Inv # ELLADEX7", TestSite.PanelRows("GLTRAN2")[0]["REMARKS"]);
 
             var fService = _site.Client();
-            Assert.All(new System.Collections.IList[] { fService.GetUnExportVendorByCompanyID("C1"), fService.GetUnExportInsurerByCompanyID("C1"),
+            Assert.Equal("Ghost Supplies", Assert.Single(fService.GetUnExportVendorByCompanyID("C1")).Name); // a deleted new record is not reported exported
+            Assert.All(new System.Collections.IList[] { fService.GetUnExportInsurerByCompanyID("C1"),
                 fService.GetUnExportCustomerByCompanyID("C1"), fService.GetUnExportCreditReturnByCompanyID("C1"), fService.GetUnExportCreditorPaymentByCompanyID("C1"),
                 fService.GetUnExportCreditorInvoiceByCompanyID("C1"), fService.GetUnExportCreditorInvoiceItemByCompanyID("C1"), fService.GetUnExportInvoiceByCompanyID("C1"),
                 fService.GetUnExportInvoiceItemByCompanyID("C1"), fService.GetUnExportInvoicePaymentByCompanyID("C1"), fService.GetUnExportGLDetailByCompanyID("C1"),
