@@ -94,6 +94,7 @@ namespace FQ_Import_Export
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
 
             }
@@ -418,7 +419,7 @@ namespace FQ_Import_Export
                                 cmd.Parameters.Add(new SqlParameter("@BANK_ACC", acc.OldAccount ?? ""));
                             }
                             List<Invoice> tempinvoiceOldIDs = invoiceOldIDs;
-                            var invoice = tempinvoiceOldIDs.FirstOrDefault(vd => vd.LG_InvoiceNo == noPrefix + invoicePayment.InvoiceNo.ToString());
+                            var invoice = tempinvoiceOldIDs.FirstOrDefault(vd => vd.LG_InvoiceNo == (noPrefix + invoicePayment.InvoiceNo).Substring(0, (noPrefix + invoicePayment.InvoiceNo).Length <= 12 ? (noPrefix + invoicePayment.InvoiceNo).Length : 12));
                             if (invoice != null)
                             {
                                 cmd.Parameters.Add(new SqlParameter("@CUST_ID", invoice.LG_CustomerID == null ? (int?)0 : invoice.LG_CustomerID));
@@ -621,7 +622,7 @@ namespace FQ_Import_Export
                                 cmd.Parameters.Add(new SqlParameter("@ACCOUNT", acc.OldAccount ?? ""));
                             }
                             List<CreditorInvoice> tempcreditorOldIDs = creditorOldIDs;
-                            var creditorinvoice = tempcreditorOldIDs.FirstOrDefault(ci => ci.InvoiceNo == ("ELLADEX" + creditorInvoiceItem.InvoiceNo));
+                            var creditorinvoice = tempcreditorOldIDs.FirstOrDefault(ci => ci.InvoiceNo == invno.Substring(0, invno.Length <= 12 ? invno.Length : 12));
                             if (creditorinvoice != null)
                             {
                                 cmd.Parameters.Add(new SqlParameter("@CREDITOR_ID", creditorinvoice.LG_Creditor_ID));
@@ -1418,7 +1419,7 @@ namespace FQ_Import_Export
                     using (SqlTransaction sqlTran = cnn.PanelSQLConnection.BeginTransaction())
                     {
                         cmd.Transaction = sqlTran;
-                        cmd.CommandText = "select max(receipt_id) from debtorpayment";
+                        cmd.CommandText = "select coalesce(max(receipt_id), 0) from debtorpayment";
                         maxInvopmtNo = (int)cmd.ExecuteScalar();
                         cmd.Parameters.Clear();
                         sqlTran.Commit();

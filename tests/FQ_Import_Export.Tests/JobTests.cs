@@ -99,6 +99,20 @@ namespace FQ_Import_Export.Tests
         }
 
         [Fact]
+        public void StartImport_GLDetailsThePanelRefusesFailTheImportAndAreNotReportedExported()
+        {
+            TestSite.ExecutePanel("create trigger RefuseGL before insert on GLTRAN2 begin select raise(abort, 'GLTRAN2 refuses the row'); end");
+            _site.StartService(TestSite.Company("C1", 1.0m, new List<GLDetail> {
+                new GLDetail { GLDetailID = DebitId, Debit = 5m, TransactionDate = Day, Remarks = "Inv # 7" },
+                new GLDetail { GLDetailID = CreditId, Credit = 5m, TransactionDate = Day, Remarks = "Inv # 7" } }));
+
+            _site.AddFQCol();
+            Assert.ThrowsAny<Exception>(() => _site.Import("C1"));
+
+            Assert.Equal(2, _site.Client().GetUnExportGLDetailByCompanyID("C1").Count);
+        }
+
+        [Fact]
         public void UpdateMapping_MapsGLAccountsByNameOnce()
         {
             TestSite.ExecutePanel("insert into GLACCT (ACCOUNT, NAME) values ('100', 'Cheque Account')");
@@ -200,6 +214,23 @@ namespace FQ_Import_Export.Tests
             _site.Panel.insertCreditor(invoices);
 
             Assert.Equal(new object[] { "ELLADEX500", "ELLADEX500-A" }, TestSite.PanelRows("Creditor").Select(r => r["INVNO"]));
+        }
+
+        [Fact]
+        public void InvoiceNumbers_ANumberCutToTwelveCharactersStillLinksItsItemsAndPayments()
+        {
+            _site.AddFQCol();
+            Assert.Equal(0, _site.Panel.GetMaxInvPmtNo()); // no receipt yet
+            _site.Panel.insertInsurer(new List<Insurer> { new Insurer { InsurerID = InsurerId, Name = "Allied Insurance" } });
+            _site.Panel.insertDebtor(new List<Invoice> { new Invoice { InvoiceID = InvoiceId, InvoiceNo = 1234, InvoiceType = 1, Suffix = "", InvoiceDate = Day, Reference = "REF", Insurer = "Allied Insurance" } });
+            _site.Panel.insertDebtorPayment(new List<InvoicePayment> { new InvoicePayment { InvoicePaymentID = InvoicePaymentId, InvoiceNo = "1234/1", PayDate = Day } });
+            _site.Panel.insertCreditor(new[] { ("500", Guid.NewGuid()), ("INV-20260301", CreditorInvoiceId) }.Select(i => new CreditorInvoice { CreditorInvoiceID = i.Item2, InvoiceNo = i.Item1, VendorName = "Parts Direct", InvoiceDate = Day }).ToList());
+            _site.Panel.insertCreditor2(new List<CreditorInvoiceItem> { new CreditorInvoiceItem { CreditorInvoiceItemID = CreditorItemId, InvoiceNo = "INV-20260301", ItemDesc = "Paint", VendorName = "Parts Direct" } });
+
+            Assert.Equal(Convert.ToInt32(TestSite.PanelRows("Insurer")[0]["INSURER_ID"]), Convert.ToInt32(TestSite.PanelRows("DebtorPayment")[0]["INSURER_ID"]));
+            var creditor = TestSite.PanelRows("Creditor").Single(r => (string)r["FQID"] == CreditorInvoiceId.ToString());
+            Assert.Equal(Convert.ToInt32(creditor["CREDITOR_ID"]), Convert.ToInt32(TestSite.PanelRows("Creditor2")[0]["CREDITOR_ID"]));
+            Assert.Equal(Convert.ToInt32(TestSite.PanelRows("DebtorPayment")[0]["RECEIPT_ID"]), _site.Panel.GetMaxInvPmtNo());
         }
 
         public void Dispose() => _site.Dispose();
