@@ -181,10 +181,10 @@ namespace FQ_Import_Export
                     _fqDatabase.ClearAllTables();
 
                     AppendLog("Download completed.");
+                    Dispatcher.BeginInvoke(DispatcherPriority.Normal, new PopupNotificationDelegate(ShowPopUpNotification), "Download completed", BalloonIcon.Info);
                 }
 
                 Dispatcher.BeginInvoke(DispatcherPriority.Normal, new SetWindowControlStatusDelegate(SetFormControlStatus), true);
-                Dispatcher.BeginInvoke(DispatcherPriority.Normal, new PopupNotificationDelegate(ShowPopUpNotification), "Download completed", BalloonIcon.Info);
             }
             catch (System.ServiceModel.FaultException ex)
             {
@@ -581,6 +581,7 @@ namespace FQ_Import_Export
             var quoteNo = _mainPageViewModel.QuoteNo;
             _fqDatabase.DeleteCredential();
             _fqDatabase.SavMainPageViewModel(_mainPageViewModel);
+            _passwordSalt = "";
 
             _mainPageViewModel.Status = "";
 
@@ -654,6 +655,7 @@ namespace FQ_Import_Export
             _logger.RecordMessage("Updating account mapping.", Log.MessageType.Trace);
             _fqDatabase.DeleteCredential();
             _fqDatabase.SavMainPageViewModel(_mainPageViewModel);
+            _passwordSalt = "";
 
             _mainPageViewModel.Status = "";
 
@@ -696,10 +698,10 @@ namespace FQ_Import_Export
                         AppendLog("There're no new data for GLAccount!");
                     }
                     #endregion
+                    Dispatcher.BeginInvoke(DispatcherPriority.Normal, new PopupNotificationDelegate(ShowPopUpNotification), "Download completed", BalloonIcon.Info);
                 }
 
                 Dispatcher.BeginInvoke(DispatcherPriority.Normal, new SetWindowControlStatusDelegate(SetFormControlStatus), true);
-                Dispatcher.BeginInvoke(DispatcherPriority.Normal, new PopupNotificationDelegate(ShowPopUpNotification), "Download completed", BalloonIcon.Info);
 
             }
             catch (System.ServiceModel.FaultException ex)
