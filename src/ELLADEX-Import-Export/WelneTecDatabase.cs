@@ -622,7 +622,7 @@ namespace FQ_Import_Export
                                 cmd.Parameters.Add(new SqlParameter("@ACCOUNT", acc.OldAccount ?? ""));
                             }
                             List<CreditorInvoice> tempcreditorOldIDs = creditorOldIDs;
-                            var creditorinvoice = tempcreditorOldIDs.FirstOrDefault(ci => ci.InvoiceNo == invno.Substring(0, invno.Length <= 12 ? invno.Length : 12));
+                            var creditorinvoice = tempcreditorOldIDs.FirstOrDefault(ci => ci.CreditorInvoiceID == creditorInvoiceItem.CreditorInvoiceID) ?? tempcreditorOldIDs.FirstOrDefault(ci => ci.InvoiceNo == invno.Substring(0, invno.Length <= 12 ? invno.Length : 12));
                             if (creditorinvoice != null)
                             {
                                 cmd.Parameters.Add(new SqlParameter("@CREDITOR_ID", creditorinvoice.LG_Creditor_ID));
@@ -725,7 +725,7 @@ namespace FQ_Import_Export
                                 cmd.Parameters.Add(new SqlParameter("@BANK_ACC", acc.OldAccount ?? ""));
                             }
                             List<CreditorInvoice> tempcreditorinvoiceOldIDs = creditorinvoiceOldIDs;
-                            var creditorinvoice = tempcreditorinvoiceOldIDs.FirstOrDefault(ci => ci.InvoiceNo == invno);
+                            var creditorinvoice = tempcreditorinvoiceOldIDs.FirstOrDefault(ci => ci.CreditorInvoiceID == creditorPayment.CreditorInvoiceID) ?? tempcreditorinvoiceOldIDs.FirstOrDefault(ci => ci.InvoiceNo == invno);
 
                             if (creditorinvoice != null)
                             {

@@ -520,6 +520,9 @@ namespace FQ_Import_Export
             if (!_fqDatabase.IfColumnExist("Crreturn", "VendorName"))
                 _fqDatabase.AddColumn("Crreturn", "VendorName");
 
+            if (!_fqDatabase.IfColumnExist("Creditor2", "CREDITOR_ID"))
+                _fqDatabase.AddColumn("Creditor2", "CREDITOR_ID");
+
             if (!_fqDatabase.IfColumnExist("Vendor", "Street"))
                 _fqDatabase.AddColumn("Vendor", "Street");
 

@@ -206,7 +206,7 @@ namespace FQ_Import_Export.Tests
         }
 
         [Fact]
-        public void CreditorInvoice_AClashingInvoiceNumberGetsALetter()
+        public void CreditorInvoice_AClashingInvoiceNumberGetsALetterAndKeepsItsItemsAndPayments()
         {
             _site.AddFQCol();
             var invoices = new[] { Guid.NewGuid(), Guid.NewGuid() }.Select(id => new CreditorInvoice { CreditorInvoiceID = id, InvoiceNo = "500", VendorName = "Parts Direct", InvoiceDate = Day }).ToList();
@@ -214,6 +214,15 @@ namespace FQ_Import_Export.Tests
             _site.Panel.insertCreditor(invoices);
 
             Assert.Equal(new object[] { "ELLADEX500", "ELLADEX500-A" }, TestSite.PanelRows("Creditor").Select(r => r["INVNO"]));
+
+            _site.Staging.SaveCreditor2(new List<CreditorInvoiceItem> { new CreditorInvoiceItem { CreditorInvoiceItemID = CreditorItemId, CreditorInvoiceID = invoices[1].CreditorInvoiceID, InvoiceNo = "500", ItemDesc = "Paint", VendorName = "Parts Direct" } });
+            _site.Staging.SaveCreditorPayment(new List<CreditorPayment> { new CreditorPayment { CreditorPaymentID = CreditorPaymentId, CreditorInvoiceID = invoices[1].CreditorInvoiceID, InvoiceNo = "500", ReferenceNo = "R500" } });
+            _site.Panel.insertCreditor2(_site.Staging.GetCreditor2());
+            _site.Panel.insertCreditorPayment(_site.Staging.GetCreditorPayment());
+
+            var lettered = Convert.ToInt32(TestSite.PanelRows("Creditor")[1]["CREDITOR_ID"]);
+            Assert.Equal(lettered, Convert.ToInt32(TestSite.PanelRows("Creditor2")[0]["CREDITOR_ID"]));
+            Assert.Equal(lettered, Convert.ToInt32(TestSite.PanelRows("CreditorPayment")[0]["CREDITOR_ID"]));
         }
 
         [Fact]

@@ -708,6 +708,7 @@ namespace FQ_Import_Export
                         foreach(ImportExportService.CreditorInvoiceItem creditorInvoiceItem in creditorInvoiceItems) 
                         { 
                             command.Parameters.Add(new SQLiteParameter("@ID", creditorInvoiceItem.CreditorInvoiceItemID)); 
+                            command.Parameters.Add(new SQLiteParameter("@CREDITOR_ID", creditorInvoiceItem.CreditorInvoiceID.ToString())); 
                             command.Parameters.Add(new SQLiteParameter("@INVNO", creditorInvoiceItem.InvoiceNo)); 
                             command.Parameters.Add(new SQLiteParameter("@DESCRIPT", creditorInvoiceItem.ItemDesc)); 
                             command.Parameters.Add(new SQLiteParameter("@ACCOUNT", creditorInvoiceItem.ItemGLCode)); 
@@ -718,8 +719,8 @@ namespace FQ_Import_Export
                             command.Parameters.Add(new SQLiteParameter("@VENDORNAME", creditorInvoiceItem.VendorName)); 
                             command.Parameters.Add(new SQLiteParameter("@DELETED", creditorInvoiceItem.Deleted)); 
  
-                            command.CommandText = @"insert into Creditor2 (ID,INVNO,DESCRIPT,ACCOUNT,AMOUNT,GST_FREE,GST_AMT,TOTALAMT,VENDORNAME,DELETED)
-                                values (@ID, @INVNO,@DESCRIPT,@ACCOUNT,@AMOUNT,@GST_FREE,@GST_AMT,@TOTALAMT,@VENDORNAME,@DELETED)";
+                            command.CommandText = @"insert into Creditor2 (ID,CREDITOR_ID,INVNO,DESCRIPT,ACCOUNT,AMOUNT,GST_FREE,GST_AMT,TOTALAMT,VENDORNAME,DELETED)
+                                values (@ID,@CREDITOR_ID,@INVNO,@DESCRIPT,@ACCOUNT,@AMOUNT,@GST_FREE,@GST_AMT,@TOTALAMT,@VENDORNAME,@DELETED)";
                             command.ExecuteNonQuery(); 
                         } 
                         transaction.Commit(); 
@@ -746,6 +747,7 @@ namespace FQ_Import_Export
                                 var creditorInvoiceItem = new ImportExportService.CreditorInvoiceItem 
                                 { 
                                     CreditorInvoiceItemID = Guid.Parse(reader["ID"].ToString()), 
+                                    CreditorInvoiceID = Guid.Parse(reader["CREDITOR_ID"].ToString()), 
                                     InvoiceNo = reader["INVNO"].ToString(), 
                                     ItemDesc = reader["DESCRIPT"].ToString(), 
                                     ItemGLCode = reader["ACCOUNT"].ToString(), 
@@ -834,6 +836,7 @@ namespace FQ_Import_Export
                                     GSTFree = reader["GST_FREE"] !=DBNull.Value? Convert.ToDecimal(reader["GST_FREE"]):(decimal?)null,     
                                     WHPaid = reader["WH_PAID"] !=DBNull.Value? Convert.ToDateTime(reader["WH_PAID"]):(DateTime?)null, 
                                     CreditorPaymentID = Guid.Parse(reader["ID"].ToString()),
+                                    CreditorInvoiceID = reader["CREDITOR_ID"] !=DBNull.Value? Guid.Parse(reader["CREDITOR_ID"].ToString()):(Guid?)null,
                                     Deleted = Convert.ToBoolean(reader["DELETED"])
  
  
