@@ -11,7 +11,7 @@ namespace FQ_Import_Export
     public class WelneTecDatabase
     {
         private readonly SqliteWelneTecDatabase _fqLiteDB = new SqliteWelneTecDatabase();
-        private static string noPrefix = "ELLADEX";
+        private static string invoiceNoPrefix = "ELLADEX";
 
         public WelneTecDatabase()
         {
@@ -206,8 +206,8 @@ namespace FQ_Import_Export
                         foreach (Invoice invoice in invoices)
                         {
                             cmd.Parameters.Add(new SqlParameter("@fqID", invoice.InvoiceID.ToString()));
-                            string fqInvno = (noPrefix + invoice.InvoiceNo + "/" + invoice.InvoiceType + invoice.Suffix).ToString().Substring(0, (noPrefix + invoice.InvoiceNo + "/" + invoice.InvoiceType + invoice.Suffix).Length <= 12 ? (noPrefix + invoice.InvoiceNo + "/" + invoice.InvoiceType + invoice.Suffix).Length : 12);
-                            cmd.Parameters.Add(new SqlParameter("@INVNO", (noPrefix + invoice.InvoiceNo + "/" + invoice.InvoiceType + invoice.Suffix).ToString().Substring(0, (noPrefix + invoice.InvoiceNo + "/" + invoice.InvoiceType + invoice.Suffix).Length <= 12 ? (noPrefix + invoice.InvoiceNo + "/" + invoice.InvoiceType + invoice.Suffix).Length : 12)));
+                            string fqInvno = (invoiceNoPrefix + invoice.InvoiceNo + "/" + invoice.InvoiceType + invoice.Suffix).ToString().Substring(0, (invoiceNoPrefix + invoice.InvoiceNo + "/" + invoice.InvoiceType + invoice.Suffix).Length <= 12 ? (invoiceNoPrefix + invoice.InvoiceNo + "/" + invoice.InvoiceType + invoice.Suffix).Length : 12);
+                            cmd.Parameters.Add(new SqlParameter("@INVNO", (invoiceNoPrefix + invoice.InvoiceNo + "/" + invoice.InvoiceType + invoice.Suffix).ToString().Substring(0, (invoiceNoPrefix + invoice.InvoiceNo + "/" + invoice.InvoiceType + invoice.Suffix).Length <= 12 ? (invoiceNoPrefix + invoice.InvoiceNo + "/" + invoice.InvoiceType + invoice.Suffix).Length : 12)));
                             cmd.Parameters.Add(new SqlParameter("@INVDATE", invoice.InvoiceDate));
                             cmd.Parameters.Add(new SqlParameter("@AMOUNT", invoice.TotalExGST));
                             cmd.Parameters.Add(new SqlParameter("@GST_AMT", invoice.GST));
@@ -400,7 +400,7 @@ namespace FQ_Import_Export
                         foreach (InvoicePayment invoicePayment in invoicepayments)
                         {
                             cmd.Parameters.Add(new SqlParameter("@fqID", invoicePayment.InvoicePaymentID.ToString()));
-                            cmd.Parameters.Add(new SqlParameter("@INVNO", noPrefix + invoicePayment.InvoiceNo.ToString()));
+                            cmd.Parameters.Add(new SqlParameter("@INVNO", invoiceNoPrefix + invoicePayment.InvoiceNo.ToString()));
                             cmd.Parameters.Add(new SqlParameter("@PAID", invoicePayment.AmountPaid));
                             cmd.Parameters.Add(new SqlParameter("@PAYDATE", invoicePayment.PayDate));
                             cmd.Parameters.Add(new SqlParameter("@CHEQUE", invoicePayment.ChequeNo));
@@ -419,7 +419,7 @@ namespace FQ_Import_Export
                                 cmd.Parameters.Add(new SqlParameter("@BANK_ACC", acc.OldAccount ?? ""));
                             }
                             List<Invoice> tempinvoiceOldIDs = invoiceOldIDs;
-                            var invoice = tempinvoiceOldIDs.FirstOrDefault(vd => vd.LG_InvoiceNo == (noPrefix + invoicePayment.InvoiceNo).Substring(0, (noPrefix + invoicePayment.InvoiceNo).Length <= 12 ? (noPrefix + invoicePayment.InvoiceNo).Length : 12));
+                            var invoice = tempinvoiceOldIDs.FirstOrDefault(vd => vd.LG_InvoiceNo == (invoiceNoPrefix + invoicePayment.InvoiceNo).Substring(0, (invoiceNoPrefix + invoicePayment.InvoiceNo).Length <= 12 ? (invoiceNoPrefix + invoicePayment.InvoiceNo).Length : 12));
                             if (invoice != null)
                             {
                                 cmd.Parameters.Add(new SqlParameter("@CUST_ID", invoice.LG_CustomerID == null ? (int?)0 : invoice.LG_CustomerID));
@@ -490,7 +490,7 @@ namespace FQ_Import_Export
                         foreach (CreditorInvoice creditorinvoice in creditorinvoices)
                         {
                             cmd.Parameters.Add(new SqlParameter("@fqID", creditorinvoice.CreditorInvoiceID.ToString()));
-                            string invno = noPrefix + creditorinvoice.InvoiceNo.ToString();//PanelCows add 'ELLADEX' prefix
+                            string invno = invoiceNoPrefix + creditorinvoice.InvoiceNo.ToString();//PanelCows add 'ELLADEX' prefix
                             invno = invno.ToString().Substring(0, invno.Length <= 12 ? invno.Length : 12);
 
                             cmd.Parameters.Add(new SqlParameter("@INVDATE", creditorinvoice.InvoiceDate));
@@ -604,7 +604,7 @@ namespace FQ_Import_Export
                         foreach (CreditorInvoiceItem creditorInvoiceItem in creditorInvoiceItems)
                         {
                             cmd.Parameters.Add(new SqlParameter("@fqID", creditorInvoiceItem.CreditorInvoiceItemID.ToString()));
-                            string invno = noPrefix + creditorInvoiceItem.InvoiceNo;//PanelCows add 'ELLADEX' prefix
+                            string invno = invoiceNoPrefix + creditorInvoiceItem.InvoiceNo;//PanelCows add 'ELLADEX' prefix
                             cmd.Parameters.Add(new SqlParameter("@INVNO", invno.ToString().Substring(0, invno.Length <= 12 ? invno.Length : 12)));
                             cmd.Parameters.Add(new SqlParameter("@DESCRIPT", creditorInvoiceItem.ItemDesc.ToString().Substring(0, creditorInvoiceItem.ItemDesc.Length <= 40 ? creditorInvoiceItem.ItemDesc.Length : 40)));
                             cmd.Parameters.Add(new SqlParameter("@AMOUNT", creditorInvoiceItem.AmountExGST));
@@ -700,7 +700,7 @@ namespace FQ_Import_Export
                         foreach (CreditorPayment creditorPayment in creditorpayments)
                         {
                             cmd.Parameters.Add(new SqlParameter("@fqID", creditorPayment.CreditorPaymentID.ToString()));
-                            string invno = (creditorPayment.InvoiceNo == null ? "" : noPrefix + creditorPayment.InvoiceNo);//PanelCows add 'ELLADEX' prefix
+                            string invno = (creditorPayment.InvoiceNo == null ? "" : invoiceNoPrefix + creditorPayment.InvoiceNo);//PanelCows add 'ELLADEX' prefix
                             invno = invno.ToString().Substring(0, invno.Length <= 12 ? invno.Length : 12);
 
                             cmd.Parameters.Add(new SqlParameter("@INVNO", invno.ToString().Substring(0, invno.Length <= 12 ? invno.Length : 12)));
@@ -1411,7 +1411,7 @@ namespace FQ_Import_Export
 
         public int GetMaxInvPmtNo()
         {
-            int maxInvopmtNo;
+            int maxInvPmtNo;
             using (LocalDBConnection cnn = new LocalDBConnection())
             {
                 using (SqlCommand cmd = cnn.PanelSQLConnection.CreateCommand())
@@ -1420,13 +1420,13 @@ namespace FQ_Import_Export
                     {
                         cmd.Transaction = sqlTran;
                         cmd.CommandText = "select coalesce(max(receipt_id), 0) from debtorpayment";
-                        maxInvopmtNo = (int)cmd.ExecuteScalar();
+                        maxInvPmtNo = (int)cmd.ExecuteScalar();
                         cmd.Parameters.Clear();
                         sqlTran.Commit();
                     }
                 }
             }
-            return maxInvopmtNo;
+            return maxInvPmtNo;
         }
 
         public void ClearCreditorPayment()

@@ -160,7 +160,7 @@ namespace FQ_Import_Export
                     //delete all sqlite table data
                     _fqDatabase.ClearAllTables();
 
-                    DownLoaAndSaveSQLITE(companyLoginId, username, password);
+                    DownloadAndSaveSqlite(companyLoginId, username, password);
 
                     ReadAndSaveLocalDB();
 
@@ -208,7 +208,7 @@ namespace FQ_Import_Export
 
 
 
-        private void DownLoaAndSaveSQLITE(string companyLoginId, string username, string password)
+        private void DownloadAndSaveSqlite(string companyLoginId, string username, string password)
         {
             var fService = new ImportExportServiceClient();
 
@@ -451,7 +451,7 @@ namespace FQ_Import_Export
             _localFQDatabase.insertInsurer(_fqDatabase.GetInsurer());
             _localFQDatabase.insertCustomer(_fqDatabase.GetCustomer());
             _localFQDatabase.insertGltran2(_fqDatabase.GetGltran2s());
-            _localFQDatabase.insertUncleared(_fqDatabase.GetUncleards());
+            _localFQDatabase.insertUncleared(_fqDatabase.GetUncleareds());
             _localFQDatabase.insertDebtor(_fqDatabase.GetDebtors());
             _localFQDatabase.insertDebtor2(_fqDatabase.GetDebtor2());
             _localFQDatabase.insertDebtorPayment(_fqDatabase.GetDebtorPayments());
@@ -583,7 +583,7 @@ namespace FQ_Import_Export
 
             var quoteNo = _mainPageViewModel.QuoteNo;
             _fqDatabase.DeleteCredential();
-            _fqDatabase.SavMainPageViewModel(_mainPageViewModel);
+            _fqDatabase.SaveMainPageViewModel(_mainPageViewModel);
             _passwordSalt = "";
 
             _mainPageViewModel.Status = "";
@@ -657,7 +657,7 @@ namespace FQ_Import_Export
             var quoteNo = _mainPageViewModel.QuoteNo;
             _logger.RecordMessage("Updating account mapping.", Log.MessageType.Trace);
             _fqDatabase.DeleteCredential();
-            _fqDatabase.SavMainPageViewModel(_mainPageViewModel);
+            _fqDatabase.SaveMainPageViewModel(_mainPageViewModel);
             _passwordSalt = "";
 
             _mainPageViewModel.Status = "";
@@ -752,23 +752,23 @@ namespace FQ_Import_Export
 
                 var passwordhash = simpleCrypt.GetSwcSha1(password + _passwordSalt);
 
-                int isSuccess = fService.ValidateLogin(companyLoginId, username, passwordhash,Convert.ToDecimal(AssemblyResolver.GetVersion()));
+                int loginStatus = fService.ValidateLogin(companyLoginId, username, passwordhash,Convert.ToDecimal(AssemblyResolver.GetVersion()));
 
 
-                if (isSuccess == 1)
+                if (loginStatus == 1)
                 {
                     AppendLog("Please download newer version!");
                     return false;
                 }
 
-                if (isSuccess == 2)
+                if (loginStatus == 2)
                 {
                     AppendLog("invalid username/password!");
                     return false;
                 }
                 else
                 {
-                    if (isSuccess == 3)
+                    if (loginStatus == 3)
                     {
                         AppendLog("General Ledger is not Balanced, please contact Welnetec support");
                         return false;

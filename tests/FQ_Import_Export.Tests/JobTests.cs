@@ -88,7 +88,7 @@ namespace FQ_Import_Export.Tests
             // the service serves them again, the invoice changed and its item deleted
             _site.StartService(Company("C1", invoiceTotal: 121m, invoiceItemDeleted: true));
             _site.Staging.ClearAllTables();
-            _site.DownLoaAndSaveSQLITE(_site.Client(), "C1");
+            _site.DownloadAndSaveSqlite(_site.Client(), "C1");
             _site.ReadAndSaveLocalDB();
 
             Assert.Equal(121m, Convert.ToDecimal(Assert.Single(TestSite.PanelRows("Debtor"))["TOTALAMT"]));
@@ -132,7 +132,7 @@ namespace FQ_Import_Export.Tests
         [Fact]
         public void StartApp_RestoresTheSavedCredentialAndFindsTheEnvironmentsService()
         {
-            _site.Staging.SavMainPageViewModel(new MainPageViewModel { CompanyLoginId = "C1", Username = "admin", Password = "secret", SkipImages = true });
+            _site.Staging.SaveMainPageViewModel(new MainPageViewModel { CompanyLoginId = "C1", Username = "admin", Password = "secret", SkipImages = true });
 
             var model = new SqliteWelneTecDatabase().GetMainPageViewModel();
 

@@ -93,14 +93,14 @@ namespace FQ_Import_Export.Tests
         {
             var fService = Client();
             Staging.ClearAllTables();
-            DownLoaAndSaveSQLITE(fService, companyLoginId);
+            DownloadAndSaveSqlite(fService, companyLoginId);
             ReadAndSaveLocalDB();
             fService.InsertExportLog(Staging.GetExportLog(true), companyLoginId, username);
             fService.UpdateExportLog(Staging.GetExportLog(false), companyLoginId, username);
             Staging.ClearAllTables();
         }
 
-        public void DownLoaAndSaveSQLITE(ImportExportServiceClient fService, string companyLoginId)
+        public void DownloadAndSaveSqlite(ImportExportServiceClient fService, string companyLoginId)
         {
             void Save<T>(List<T> list, Action<List<T>> save) { if (list.Count > 0) save(list); }
             Save(fService.GetUnExportGLAccountByCompanyID(companyLoginId), Staging.SaveGLAccount);
@@ -124,7 +124,7 @@ namespace FQ_Import_Export.Tests
             Panel.insertInsurer(Staging.GetInsurer());
             Panel.insertCustomer(Staging.GetCustomer());
             Panel.insertGltran2(Staging.GetGltran2s());
-            Panel.insertUncleared(Staging.GetUncleards());
+            Panel.insertUncleared(Staging.GetUncleareds());
             Panel.insertDebtor(Staging.GetDebtors());
             Panel.insertDebtor2(Staging.GetDebtor2());
             Panel.insertDebtorPayment(Staging.GetDebtorPayments());

@@ -170,7 +170,7 @@ namespace FQ_Import_Export
             return model == null ? new MainPageViewModel() : model;
         }
 
-        public void SavMainPageViewModel(MainPageViewModel mainPageViewModel)
+        public void SaveMainPageViewModel(MainPageViewModel mainPageViewModel)
         {
             using (var connection = new SQLiteConnection(_connectionString))
             {
@@ -299,7 +299,7 @@ namespace FQ_Import_Export
             }
         }
 
-        public List<ImportExportService.Uncleared> GetUncleards()
+        public List<ImportExportService.Uncleared> GetUncleareds()
         {
             var uncleareds = new List<ImportExportService.Uncleared>();  //List to return
             using (var connection = new SQLiteConnection(_connectionString))
@@ -1327,7 +1327,7 @@ namespace FQ_Import_Export
         }
         public List<Guid> GetExportLog(bool isNew)
         {
-            List<Guid> converted = new List<Guid>();  //List to return
+            List<Guid> assetIds = new List<Guid>();  //List to return
             using (var connection = new SQLiteConnection(_connectionString))
             {
                 connection.Open();
@@ -1341,13 +1341,13 @@ namespace FQ_Import_Export
                         {
                             while (reader.Read())
                             {
-                                converted.Add(Guid.Parse(reader["AssetID"].ToString()));
+                                assetIds.Add(Guid.Parse(reader["AssetID"].ToString()));
                             }
                         }
                     }
                 }
             }
-            return converted;
+            return assetIds;
         }
 
 
