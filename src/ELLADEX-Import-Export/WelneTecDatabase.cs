@@ -21,8 +21,7 @@ namespace FQ_Import_Export
         public void insertGltran2(List<GLDetail> gltran2s)
         {
             List<GLAccount> accMappings = _fqLiteDB.GetAccMapping();
-            List<GLDetail> gltran2OldIDs = new List<GLDetail>();
-            gltran2OldIDs = GetGLDetailNewID();
+            List<GLDetail> gltran2OldIDs = GetGLDetailNewID();
             List<ExportLog> exportLogs = new List<ExportLog>();
             using (LocalDBConnection cnn = new LocalDBConnection())
             {
@@ -45,8 +44,7 @@ namespace FQ_Import_Export
                                 cmd.Parameters.Add(new SqlParameter("@REMARKS", gltran2.Remarks.ToString().Substring(0, gltran2.Remarks.Length <= 30 ? gltran2.Remarks.Length : 30)));
                                 cmd.Parameters.Add(new SqlParameter("@TRAN_KEY", gltran2.TransactionKey));
                                 cmd.Parameters.Add(new SqlParameter("@TRAN_CODE", gltran2.TransactionCode));
-                                List<GLAccount> tempAccMappings = accMappings;
-                                var acc = tempAccMappings.FirstOrDefault(am => am.NewAccount == (gltran2.Account ?? " "));
+                                var acc = accMappings.FirstOrDefault(am => am.NewAccount == (gltran2.Account ?? " "));
                                 if (acc == null)
                                 {
                                     cmd.Parameters.Add(new SqlParameter("@ACCOUNT", " "));
@@ -55,8 +53,7 @@ namespace FQ_Import_Export
                                 {
                                     cmd.Parameters.Add(new SqlParameter("@ACCOUNT", acc.OldAccount ?? ""));
                                 }
-                                List<GLDetail> tempgltran2OldIDs = gltran2OldIDs;
-                                var old = tempgltran2OldIDs.FirstOrDefault(i => i.GLDetailID == gltran2.GLDetailID);
+                                var old = gltran2OldIDs.FirstOrDefault(i => i.GLDetailID == gltran2.GLDetailID);
                                 if (old == null)//insert new one 
                                 {
                                     if (!gltran2.Deleted)
@@ -104,8 +101,7 @@ namespace FQ_Import_Export
         public void insertUncleared(List<Uncleared> uncleareds)
         {
             List<GLAccount> accMappings = _fqLiteDB.GetAccMapping();
-            List<Uncleared> unclearedOldIDs = new List<Uncleared>();
-            unclearedOldIDs = GetUnclearedNewID();
+            List<Uncleared> unclearedOldIDs = GetUnclearedNewID();
             List<ExportLog> exportLogs = new List<ExportLog>();
             using (LocalDBConnection cnn = new LocalDBConnection())
             {
@@ -125,8 +121,7 @@ namespace FQ_Import_Export
                             cmd.Parameters.Add(new SqlParameter("@CLEARED", uncleared.Cleared));
                             cmd.Parameters.Add(new SqlParameter("@TRAN_KEY", uncleared.TransactionKey));
                             cmd.Parameters.Add(new SqlParameter("@TRAN_CODE", uncleared.TransactionCode == null ? System.DBNull.Value : (object)uncleared.TransactionCode));
-                            List<GLAccount> tempAccMappings = accMappings;
-                            var acc1 = tempAccMappings.FirstOrDefault(am => am.NewAccount == (uncleared.Banked ?? " "));
+                            var acc1 = accMappings.FirstOrDefault(am => am.NewAccount == (uncleared.Banked ?? " "));
                             if (acc1 == null)
                             {
                                 cmd.Parameters.Add(new SqlParameter("@BANKED", " "));
@@ -135,8 +130,7 @@ namespace FQ_Import_Export
                             {
                                 cmd.Parameters.Add(new SqlParameter("@BANKED", acc1.OldAccount ?? ""));
                             }
-                            List<GLAccount> tempAccMappings1 = accMappings;
-                            var acc2 = tempAccMappings1.FirstOrDefault(am => am.NewAccount == (uncleared.Account ?? " "));
+                            var acc2 = accMappings.FirstOrDefault(am => am.NewAccount == (uncleared.Account ?? " "));
                             if (acc2 == null)
                             {
                                 cmd.Parameters.Add(new SqlParameter("@ACCOUNT", " "));
@@ -145,8 +139,7 @@ namespace FQ_Import_Export
                             {
                                 cmd.Parameters.Add(new SqlParameter("@ACCOUNT", acc2.OldAccount ?? ""));
                             }
-                            List<Uncleared> tempunclearedOldIDs = unclearedOldIDs;
-                            var old = tempunclearedOldIDs.FirstOrDefault(i => i.UnclearedID == uncleared.UnclearedID);
+                            var old = unclearedOldIDs.FirstOrDefault(i => i.UnclearedID == uncleared.UnclearedID);
                             if (old == null)//insert new one 
                             {
                                 if (!uncleared.Deleted)
@@ -189,12 +182,9 @@ namespace FQ_Import_Export
         public void insertDebtor(List<Invoice> invoices)
         {
             List<GLAccount> accMappings = _fqLiteDB.GetAccMapping();
-            List<Invoice> debtorOldIDs = new List<Invoice>();
-            debtorOldIDs = GetInvoiceNewID();
-            List<Customer> customerOldIDs = new List<Customer>();
-            customerOldIDs = GetCustomerNewID();
-            List<Insurer> insurerOldIDs = new List<Insurer>();
-            insurerOldIDs = GetInsurerNewID();
+            List<Invoice> debtorOldIDs = GetInvoiceNewID();
+            List<Customer> customerOldIDs = GetCustomerNewID();
+            List<Insurer> insurerOldIDs = GetInsurerNewID();
             List<ExportLog> exportLogs = new List<ExportLog>();
             using (LocalDBConnection cnn = new LocalDBConnection())
             {
@@ -231,8 +221,7 @@ namespace FQ_Import_Export
                             cmd.Parameters.Add(new SqlParameter("@CRUSH", invoice.CrushTotal == null ? System.DBNull.Value : (object)invoice.CrushTotal));
                             cmd.Parameters.Add(new SqlParameter("@MECH", invoice.MechTotal == null ? System.DBNull.Value : (object)invoice.MechTotal));
                             cmd.Parameters.Add(new SqlParameter("@CD", invoice.CDTotal == null ? System.DBNull.Value : (object)invoice.CDTotal));
-                            List<GLAccount> tempAccMappings = accMappings;
-                            var acc = tempAccMappings.FirstOrDefault(am => am.NewAccount == (invoice.InvoiceGLCode ?? " "));
+                            var acc = accMappings.FirstOrDefault(am => am.NewAccount == (invoice.InvoiceGLCode ?? " "));
                             if (acc == null)
                             {
                                 cmd.Parameters.Add(new SqlParameter("@ACCOUNT", " "));
@@ -241,8 +230,7 @@ namespace FQ_Import_Export
                             {
                                 cmd.Parameters.Add(new SqlParameter("@ACCOUNT", acc.OldAccount ?? ""));
                             }
-                            List<Insurer> tempinsurerOldIDs = insurerOldIDs;
-                            var insurer = tempinsurerOldIDs.FirstOrDefault(vd => vd.Name.ToLower() == invoice.Insurer.ToLower());
+                            var insurer = insurerOldIDs.FirstOrDefault(vd => vd.Name.ToLower() == invoice.Insurer.ToLower());
                             if (insurer != null)
                             {
                                 cmd.Parameters.Add(new SqlParameter("@INSURER_ID", insurer.LG_InsurerID));
@@ -257,8 +245,7 @@ namespace FQ_Import_Export
                             }
                             else
                             {
-                                List<Customer> tempcustomerOldIDs = customerOldIDs;
-                                var customer = tempcustomerOldIDs.FirstOrDefault(vd => vd.FullName.ToLower() == invoice.Customer.ToLower());
+                                var customer = customerOldIDs.FirstOrDefault(vd => vd.FullName.ToLower() == invoice.Customer.ToLower());
                                 if (customer != null)
                                 {
                                     cmd.Parameters.Add(new SqlParameter("@CUST_ID", customer.LG_CustomerID));
@@ -268,8 +255,7 @@ namespace FQ_Import_Export
                                     cmd.Parameters.Add(new SqlParameter("@CUST_ID", "0"));
                                 }
                             }
-                            List<Invoice> tempdebtorOldIDs = debtorOldIDs;
-                            var old = tempdebtorOldIDs.FirstOrDefault(i => i.InvoiceID == invoice.InvoiceID || i.LG_InvoiceNo == fqInvno);
+                            var old = debtorOldIDs.FirstOrDefault(i => i.InvoiceID == invoice.InvoiceID || i.LG_InvoiceNo == fqInvno);
                             if (old == null)//insert new one 
                             {
                                 if (!invoice.Deleted)
@@ -312,8 +298,7 @@ namespace FQ_Import_Export
         public void insertDebtor2(List<InvoiceItem> invoiceItems)
         {
             List<GLAccount> accMappings = _fqLiteDB.GetAccMapping();
-            List<InvoiceItem> debtor2OldIDs = new List<InvoiceItem>();
-            debtor2OldIDs = GetInvoiceItemNewID();
+            List<InvoiceItem> debtor2OldIDs = GetInvoiceItemNewID();
             List<ExportLog> exportLogs = new List<ExportLog>();
             using (LocalDBConnection cnn = new LocalDBConnection())
             {
@@ -331,8 +316,7 @@ namespace FQ_Import_Export
                             cmd.Parameters.Add(new SqlParameter("@GST_AMT", invoiceItem.GST));
                             cmd.Parameters.Add(new SqlParameter("@TOTALAMT", invoiceItem.TotalIncGST));
                             cmd.Parameters.Add(new SqlParameter("@QTY", invoiceItem.Quantity == null ? (int?)0 : invoiceItem.Quantity));
-                            List<GLAccount> tempAccMappings = accMappings;
-                            var acc = tempAccMappings.FirstOrDefault(am => am.NewAccount == (invoiceItem.InvoiceGLCode ?? " "));
+                            var acc = accMappings.FirstOrDefault(am => am.NewAccount == (invoiceItem.InvoiceGLCode ?? " "));
                             if (acc == null)
                             {
                                 cmd.Parameters.Add(new SqlParameter("@ACCOUNT", " "));
@@ -341,8 +325,7 @@ namespace FQ_Import_Export
                             {
                                 cmd.Parameters.Add(new SqlParameter("@ACCOUNT", acc.OldAccount ?? ""));
                             }
-                            List<InvoiceItem> tempdebtor2OldIDs = debtor2OldIDs;
-                            var old = tempdebtor2OldIDs.FirstOrDefault(i => i.InvoiceItemID == invoiceItem.InvoiceItemID);
+                            var old = debtor2OldIDs.FirstOrDefault(i => i.InvoiceItemID == invoiceItem.InvoiceItemID);
                             if (old == null)//insert new one 
                             {
                                 if (!invoiceItem.Deleted)
@@ -385,10 +368,8 @@ namespace FQ_Import_Export
         public void insertDebtorPayment(List<InvoicePayment> invoicepayments)
         {
             List<GLAccount> accMappings = _fqLiteDB.GetAccMapping();
-            List<InvoicePayment> debtorpaymentOldIDs = new List<InvoicePayment>();
-            debtorpaymentOldIDs = GetInvoicePaymentNewID();
-            List<Invoice> invoiceOldIDs=new List<Invoice>();
-            invoiceOldIDs = GetInvoiceNewID();
+            List<InvoicePayment> debtorpaymentOldIDs = GetInvoicePaymentNewID();
+            List<Invoice> invoiceOldIDs = GetInvoiceNewID();
             List<ExportLog> exportLogs = new List<ExportLog>();
             using (LocalDBConnection cnn = new LocalDBConnection())
             {
@@ -408,8 +389,7 @@ namespace FQ_Import_Export
                             cmd.Parameters.Add(new SqlParameter("@GST_PAID", invoicePayment.GSTPaid == null ? System.DBNull.Value : (object)invoicePayment.GSTPaid));
                             cmd.Parameters.Add(new SqlParameter("@GST_AMT", invoicePayment.GSTAmount == null ? System.DBNull.Value : (object)invoicePayment.GSTAmount));
                             cmd.Parameters.Add(new SqlParameter("@GST_FREE", invoicePayment.GSTFree == null ? System.DBNull.Value : (object)invoicePayment.GSTFree));
-                            List<GLAccount> tempAccMappings = accMappings;
-                            var acc = tempAccMappings.FirstOrDefault(am => am.NewAccount == (invoicePayment.BankAccount ?? " "));
+                            var acc = accMappings.FirstOrDefault(am => am.NewAccount == (invoicePayment.BankAccount ?? " "));
                             if (acc == null)
                             {
                                 cmd.Parameters.Add(new SqlParameter("@BANK_ACC", " "));
@@ -418,8 +398,7 @@ namespace FQ_Import_Export
                             {
                                 cmd.Parameters.Add(new SqlParameter("@BANK_ACC", acc.OldAccount ?? ""));
                             }
-                            List<Invoice> tempinvoiceOldIDs = invoiceOldIDs;
-                            var invoice = tempinvoiceOldIDs.FirstOrDefault(vd => vd.LG_InvoiceNo == (invoiceNoPrefix + invoicePayment.InvoiceNo).Substring(0, (invoiceNoPrefix + invoicePayment.InvoiceNo).Length <= 12 ? (invoiceNoPrefix + invoicePayment.InvoiceNo).Length : 12));
+                            var invoice = invoiceOldIDs.FirstOrDefault(vd => vd.LG_InvoiceNo == (invoiceNoPrefix + invoicePayment.InvoiceNo).Substring(0, (invoiceNoPrefix + invoicePayment.InvoiceNo).Length <= 12 ? (invoiceNoPrefix + invoicePayment.InvoiceNo).Length : 12));
                             if (invoice != null)
                             {
                                 cmd.Parameters.Add(new SqlParameter("@CUST_ID", invoice.LG_CustomerID == null ? (int?)0 : invoice.LG_CustomerID));
@@ -430,8 +409,7 @@ namespace FQ_Import_Export
                                 cmd.Parameters.Add(new SqlParameter("@CUST_ID", "0"));
                                 cmd.Parameters.Add(new SqlParameter("@INSURER_ID", "0"));
                             }                          
-                            List<InvoicePayment> tempdebtorpaymentOldIDs = debtorpaymentOldIDs;
-                            var old = tempdebtorpaymentOldIDs.FirstOrDefault(i => i.InvoicePaymentID == invoicePayment.InvoicePaymentID);
+                            var old = debtorpaymentOldIDs.FirstOrDefault(i => i.InvoicePaymentID == invoicePayment.InvoicePaymentID);
                             if (old == null)//insert new one 
                             {
                                 if (!invoicePayment.Deleted)
@@ -474,10 +452,8 @@ namespace FQ_Import_Export
         public void insertCreditor(List<CreditorInvoice> creditorinvoices)
         {
             List<GLAccount> accMappings = _fqLiteDB.GetAccMapping();
-            List<CreditorInvoice> creditorOldIDs = new List<CreditorInvoice>();
-            creditorOldIDs = GetCreditorInvoiceNewID();
-            List<Vendor> vendorOldIDs = new List<Vendor>();
-            vendorOldIDs = GetVendorNewID();
+            List<CreditorInvoice> creditorOldIDs = GetCreditorInvoiceNewID();
+            List<Vendor> vendorOldIDs = GetVendorNewID();
             List<ExportLog> exportLogs = new List<ExportLog>();
             List<string> invnosProcess = new List<string>();
             using (LocalDBConnection cnn = new LocalDBConnection())
@@ -506,8 +482,7 @@ namespace FQ_Import_Export
                             cmd.Parameters.Add(new SqlParameter("@FACTORED", creditorinvoice.Factored == null ? System.DBNull.Value : (object)creditorinvoice.Factored));
                             cmd.Parameters.Add(new SqlParameter("@REMARKS", creditorinvoice.Remarks == null ? System.DBNull.Value : (object)creditorinvoice.Remarks));
                             cmd.Parameters.Add(new SqlParameter("@PARTSCHECK_PRTRTN_NO", creditorinvoice.PartsCheckInvoiceNo == null ? System.DBNull.Value : (object)creditorinvoice.PartsCheckInvoiceNo));
-                            List<GLAccount> tempAccMappings = accMappings;
-                            var acc = tempAccMappings.FirstOrDefault(am => am.NewAccount == (creditorinvoice.GLCode ?? " "));
+                            var acc = accMappings.FirstOrDefault(am => am.NewAccount == (creditorinvoice.GLCode ?? " "));
                             if (acc == null)
                             {
                                 cmd.Parameters.Add(new SqlParameter("@ACCOUNT", " "));
@@ -516,8 +491,7 @@ namespace FQ_Import_Export
                             {
                                 cmd.Parameters.Add(new SqlParameter("@ACCOUNT", acc.OldAccount ?? ""));
                             }
-                            List<Vendor> tempvendorOldIDs = vendorOldIDs;
-                            var vendor = tempvendorOldIDs.FirstOrDefault(vd => vd.Name.ToLower() == creditorinvoice.VendorName.ToLower());
+                            var vendor = vendorOldIDs.FirstOrDefault(vd => vd.Name.ToLower() == creditorinvoice.VendorName.ToLower());
                             if (vendor != null)
                             {
                                 cmd.Parameters.Add(new SqlParameter("@VENDOR_ID", vendor.LG_VendorID));
@@ -525,8 +499,7 @@ namespace FQ_Import_Export
                             else {
                                 cmd.Parameters.Add(new SqlParameter("@VENDOR_ID", 1));
                             } 
-                            List<CreditorInvoice> tempcreditorOldIDs = creditorOldIDs;
-                            var old = tempcreditorOldIDs.FirstOrDefault(i => i.CreditorInvoiceID == creditorinvoice.CreditorInvoiceID);
+                            var old = creditorOldIDs.FirstOrDefault(i => i.CreditorInvoiceID == creditorinvoice.CreditorInvoiceID);
                             var dupinv = creditorOldIDs.FirstOrDefault(i => i.CreditorInvoiceID !=creditorinvoice.CreditorInvoiceID && i.InvoiceNo == invno);
                             if (dupinv != null || invnosProcess.Contains(invno))
                             {
@@ -585,14 +558,11 @@ namespace FQ_Import_Export
         public void insertCreditor2(List<CreditorInvoiceItem> creditorInvoiceItems)
         {
             List<GLAccount> accMappings = _fqLiteDB.GetAccMapping();
-            List<CreditorInvoiceItem> creditor2OldIDs = new List<CreditorInvoiceItem>();
-            creditor2OldIDs = GetCreditorInvoiceItemNewID();
+            List<CreditorInvoiceItem> creditor2OldIDs = GetCreditorInvoiceItemNewID();
             if (creditorInvoiceItems.Count == 0)
                 return;
-            List<CreditorInvoice> creditorOldIDs = new List<CreditorInvoice>();
-            creditorOldIDs = GetCreditorInvoiceNewID();
-            List<Vendor> vendorOldIDs = new List<Vendor>();
-            vendorOldIDs = GetVendorNewID();
+            List<CreditorInvoice> creditorOldIDs = GetCreditorInvoiceNewID();
+            List<Vendor> vendorOldIDs = GetVendorNewID();
             List<ExportLog> exportLogs = new List<ExportLog>();
             using (LocalDBConnection cnn = new LocalDBConnection())
             {
@@ -611,8 +581,7 @@ namespace FQ_Import_Export
                             cmd.Parameters.Add(new SqlParameter("@GST_AMT", creditorInvoiceItem.GST));
                             cmd.Parameters.Add(new SqlParameter("@TOTALAMT", creditorInvoiceItem.AmountIncGST));
                             cmd.Parameters.Add(new SqlParameter("@GST_FREE", creditorInvoiceItem.GSTFree == null ? System.DBNull.Value : (object)creditorInvoiceItem.GSTFree));
-                            List<GLAccount> tempAccMappings = accMappings;
-                            var acc = tempAccMappings.FirstOrDefault(am => am.NewAccount == (creditorInvoiceItem.ItemGLCode ?? " "));
+                            var acc = accMappings.FirstOrDefault(am => am.NewAccount == (creditorInvoiceItem.ItemGLCode ?? " "));
                             if (acc == null)
                             {
                                 cmd.Parameters.Add(new SqlParameter("@ACCOUNT", " "));
@@ -621,8 +590,7 @@ namespace FQ_Import_Export
                             {
                                 cmd.Parameters.Add(new SqlParameter("@ACCOUNT", acc.OldAccount ?? ""));
                             }
-                            List<CreditorInvoice> tempcreditorOldIDs = creditorOldIDs;
-                            var creditorinvoice = tempcreditorOldIDs.FirstOrDefault(ci => ci.CreditorInvoiceID == creditorInvoiceItem.CreditorInvoiceID) ?? tempcreditorOldIDs.FirstOrDefault(ci => ci.InvoiceNo == invno.Substring(0, invno.Length <= 12 ? invno.Length : 12));
+                            var creditorinvoice = creditorOldIDs.FirstOrDefault(ci => ci.CreditorInvoiceID == creditorInvoiceItem.CreditorInvoiceID) ?? creditorOldIDs.FirstOrDefault(ci => ci.InvoiceNo == invno.Substring(0, invno.Length <= 12 ? invno.Length : 12));
                             if (creditorinvoice != null)
                             {
                                 cmd.Parameters.Add(new SqlParameter("@CREDITOR_ID", creditorinvoice.LG_Creditor_ID));
@@ -631,8 +599,7 @@ namespace FQ_Import_Export
                             {
                                 cmd.Parameters.Add(new SqlParameter("@CREDITOR_ID", 1));
                             } 
-                            List<Vendor> tempvendorOldIDs = vendorOldIDs;
-                            var vendor = tempvendorOldIDs.FirstOrDefault(vd => vd.Name == creditorInvoiceItem.VendorName);
+                            var vendor = vendorOldIDs.FirstOrDefault(vd => vd.Name == creditorInvoiceItem.VendorName);
                             if (vendor != null)
                             {
                                 cmd.Parameters.Add(new SqlParameter("@VENDOR_ID", vendor.LG_VendorID));
@@ -641,8 +608,7 @@ namespace FQ_Import_Export
                             {
                                 cmd.Parameters.Add(new SqlParameter("@VENDOR_ID", 1));
                             } 
-                            List<CreditorInvoiceItem> tempcreditor2OldIDs = creditor2OldIDs;
-                            var old = tempcreditor2OldIDs.FirstOrDefault(i => i.CreditorInvoiceItemID == creditorInvoiceItem.CreditorInvoiceItemID);
+                            var old = creditor2OldIDs.FirstOrDefault(i => i.CreditorInvoiceItemID == creditorInvoiceItem.CreditorInvoiceItemID);
                             if (old == null)//insert new one 
                             {
                                 if (!creditorInvoiceItem.Deleted)
@@ -685,10 +651,8 @@ namespace FQ_Import_Export
         public void insertCreditorPayment(List<CreditorPayment> creditorpayments)
         {
             List<GLAccount> accMappings = _fqLiteDB.GetAccMapping();
-            List<CreditorPayment> creditorpaymentOldIDs = new List<CreditorPayment>();
-            creditorpaymentOldIDs = GetCreditorPaymentNewID();
-            List<CreditorInvoice> creditorinvoiceOldIDs = new List<CreditorInvoice>();
-            creditorinvoiceOldIDs = GetCreditorInvoiceNewID();
+            List<CreditorPayment> creditorpaymentOldIDs = GetCreditorPaymentNewID();
+            List<CreditorInvoice> creditorinvoiceOldIDs = GetCreditorInvoiceNewID();
             List<ExportLog> exportLogs = new List<ExportLog>();
             using (LocalDBConnection cnn = new LocalDBConnection())
             {
@@ -714,8 +678,7 @@ namespace FQ_Import_Export
                             cmd.Parameters.Add(new SqlParameter("@GST_AMT", creditorPayment.GSTAmount == null ? System.DBNull.Value : (object)creditorPayment.GSTAmount));
                             cmd.Parameters.Add(new SqlParameter("@GST_FREE", creditorPayment.GSTFree == null ? System.DBNull.Value : (object)creditorPayment.GSTFree));
                             cmd.Parameters.Add(new SqlParameter("@WH_PAID", creditorPayment.WHPaid == null ? System.DBNull.Value : (object)creditorPayment.WHPaid));
-                            List<GLAccount> tempAccMappings = accMappings;
-                            var acc = tempAccMappings.FirstOrDefault(am => am.NewAccount == (creditorPayment.BankAccount ?? " "));
+                            var acc = accMappings.FirstOrDefault(am => am.NewAccount == (creditorPayment.BankAccount ?? " "));
                             if (acc == null)
                             {
                                 cmd.Parameters.Add(new SqlParameter("@BANK_ACC", " "));
@@ -724,8 +687,7 @@ namespace FQ_Import_Export
                             {
                                 cmd.Parameters.Add(new SqlParameter("@BANK_ACC", acc.OldAccount ?? ""));
                             }
-                            List<CreditorInvoice> tempcreditorinvoiceOldIDs = creditorinvoiceOldIDs;
-                            var creditorinvoice = tempcreditorinvoiceOldIDs.FirstOrDefault(ci => ci.CreditorInvoiceID == creditorPayment.CreditorInvoiceID) ?? tempcreditorinvoiceOldIDs.FirstOrDefault(ci => ci.InvoiceNo == invno);
+                            var creditorinvoice = creditorinvoiceOldIDs.FirstOrDefault(ci => ci.CreditorInvoiceID == creditorPayment.CreditorInvoiceID) ?? creditorinvoiceOldIDs.FirstOrDefault(ci => ci.InvoiceNo == invno);
 
                             if (creditorinvoice != null)
                             {
@@ -737,8 +699,7 @@ namespace FQ_Import_Export
                                 cmd.Parameters.Add(new SqlParameter("@CREDITOR_ID", System.DBNull.Value));
                                 cmd.Parameters.Add(new SqlParameter("@VENDOR_ID", System.DBNull.Value));
                             }
-                            List<CreditorPayment> tempcreditorpaymentOldIDs = creditorpaymentOldIDs;
-                            var old = tempcreditorpaymentOldIDs.FirstOrDefault(i => i.CreditorPaymentID == creditorPayment.CreditorPaymentID);
+                            var old = creditorpaymentOldIDs.FirstOrDefault(i => i.CreditorPaymentID == creditorPayment.CreditorPaymentID);
                             if (old == null)//insert new one 
                             {
                                 if (!creditorPayment.Deleted)
@@ -780,8 +741,7 @@ namespace FQ_Import_Export
         public void insertVendor(List<Vendor> vendors)
         {
             List<GLAccount> accMappings = _fqLiteDB.GetAccMapping();
-            List<Vendor> vendorOldIDs = new List<Vendor>();
-            vendorOldIDs = GetVendorNewID();
+            List<Vendor> vendorOldIDs = GetVendorNewID();
             List<ExportLog> exportLogs = new List<ExportLog>();
             using (LocalDBConnection cnn = new LocalDBConnection())
             {
@@ -801,8 +761,7 @@ namespace FQ_Import_Export
                             cmd.Parameters.Add(new SqlParameter("@Suburb", vendor.Suburb == null ? System.DBNull.Value : (object)vendor.Suburb));
                             cmd.Parameters.Add(new SqlParameter("@Phone", vendor.Phone == null ? System.DBNull.Value : (object)vendor.Phone));
                             cmd.Parameters.Add(new SqlParameter("@Email", vendor.Email == null ? System.DBNull.Value : (object)vendor.Email));
-                            List<GLAccount> tempAccMappings = accMappings;
-                            var acc = tempAccMappings.FirstOrDefault(am => am.NewAccount == (vendor.VendorGLCode ?? " "));
+                            var acc = accMappings.FirstOrDefault(am => am.NewAccount == (vendor.VendorGLCode ?? " "));
                             if (acc == null)
                             {
                                 cmd.Parameters.Add(new SqlParameter("@ACCOUNT", " "));
@@ -812,8 +771,7 @@ namespace FQ_Import_Export
                                 cmd.Parameters.Add(new SqlParameter("@ACCOUNT", acc.OldAccount ?? ""));
                             }
 
-                            List<Vendor> tempvendorOldIDs = vendorOldIDs;
-                            var old = tempvendorOldIDs.FirstOrDefault(v => v.Name.ToLower() == vendor.Name.ToLower());
+                            var old = vendorOldIDs.FirstOrDefault(v => v.Name.ToLower() == vendor.Name.ToLower());
                             if (old == null)//insert new one 
                             {
                                 if (!vendor.Deleted)
@@ -835,8 +793,7 @@ namespace FQ_Import_Export
         public void insertCustomer(List<Customer> Customers)
         {
             List<GLAccount> accMappings = _fqLiteDB.GetAccMapping();
-            List<Customer> customerOldIDs = new List<Customer>();
-            customerOldIDs = GetCustomerNewID();
+            List<Customer> customerOldIDs = GetCustomerNewID();
             List<ExportLog> exportLogs = new List<ExportLog>();
             using (LocalDBConnection cnn = new LocalDBConnection())
             {
@@ -855,8 +812,7 @@ namespace FQ_Import_Export
                             cmd.Parameters.Add(new SqlParameter("@Suburb", customer.Suburb == null ? System.DBNull.Value : (object)customer.Suburb));
                             cmd.Parameters.Add(new SqlParameter("@Phone", customer.Phone == null ? System.DBNull.Value : (object)customer.Phone));
                             cmd.Parameters.Add(new SqlParameter("@Email", customer.Email == null ? System.DBNull.Value : (object)customer.Email));
-                            List<GLAccount> tempAccMappings = accMappings;
-                            var acc = tempAccMappings.FirstOrDefault(am => am.NewAccount == (customer.Account ?? " "));
+                            var acc = accMappings.FirstOrDefault(am => am.NewAccount == (customer.Account ?? " "));
                             if (acc == null)
                             {
                                 cmd.Parameters.Add(new SqlParameter("@ACCOUNT", " "));
@@ -865,8 +821,7 @@ namespace FQ_Import_Export
                             {
                                 cmd.Parameters.Add(new SqlParameter("@ACCOUNT", acc.OldAccount ?? ""));
                             }
-                            List<Customer> tempcustomerOldIDs = customerOldIDs;
-                            var old = tempcustomerOldIDs.FirstOrDefault(c => c.FullName.ToLower() == customer.FullName.ToLower());
+                            var old = customerOldIDs.FirstOrDefault(c => c.FullName.ToLower() == customer.FullName.ToLower());
                             if (old == null)//insert new one 
                             {
                                 if (!customer.Deleted)
@@ -889,8 +844,7 @@ namespace FQ_Import_Export
         public void insertInsurer(List<Insurer> insurers)
         {
             List<GLAccount> accMappings = _fqLiteDB.GetAccMapping();
-            List<Insurer> insurerOldIDs = new List<Insurer>();
-            insurerOldIDs = GetInsurerNewID();
+            List<Insurer> insurerOldIDs = GetInsurerNewID();
             List<ExportLog> exportLogs = new List<ExportLog>();
             using (LocalDBConnection cnn = new LocalDBConnection())
             {
@@ -924,8 +878,7 @@ namespace FQ_Import_Export
                             cmd.Parameters.Add(new SqlParameter("@Suburb", insurer.Suburb == null ? System.DBNull.Value : (object)insurer.Suburb));
                             cmd.Parameters.Add(new SqlParameter("@Phone", insurer.Phone == null ? System.DBNull.Value : (object)insurer.Phone));
                             cmd.Parameters.Add(new SqlParameter("@Email", insurer.Email == null ? System.DBNull.Value : (object)insurer.Email));
-                            List<GLAccount> tempAccMappings = accMappings;
-                            var acc = tempAccMappings.FirstOrDefault(am => am.NewAccount == (insurer.InsurerGLCode ?? " "));
+                            var acc = accMappings.FirstOrDefault(am => am.NewAccount == (insurer.InsurerGLCode ?? " "));
                             if (acc == null)
                             {
                                 cmd.Parameters.Add(new SqlParameter("@ACCOUNT", " "));
@@ -934,8 +887,7 @@ namespace FQ_Import_Export
                             {
                                 cmd.Parameters.Add(new SqlParameter("@ACCOUNT", acc.OldAccount ?? ""));
                             }
-                            List<Insurer> tempinsurerOldIDs = insurerOldIDs;
-                            var old = tempinsurerOldIDs.FirstOrDefault(v => v.Name == insurer.Name);
+                            var old = insurerOldIDs.FirstOrDefault(v => v.Name == insurer.Name);
                             if (old == null)//insert new one 
                             {
                                 if (!insurer.Deleted)
@@ -960,10 +912,8 @@ namespace FQ_Import_Export
             SqliteWelneTecDatabase fqLiteDB = new SqliteWelneTecDatabase();
             List<GLAccount> accMappings = fqLiteDB.GetAccMapping();
             List<ExportLog> exportLogs = new List<ExportLog>();
-            List<CreditReturn> creditReturnOldIDs = new List<CreditReturn>();
-            creditReturnOldIDs = GetCreditReturnNewID();
-            List<Vendor> vendorOldIDs = new List<Vendor>();
-            vendorOldIDs = GetVendorNewID();
+            List<CreditReturn> creditReturnOldIDs = GetCreditReturnNewID();
+            List<Vendor> vendorOldIDs = GetVendorNewID();
             using (LocalDBConnection cnn = new LocalDBConnection())
             {
                 using (SqlCommand cmd = cnn.PanelSQLConnection.CreateCommand())
@@ -985,8 +935,7 @@ namespace FQ_Import_Export
                             cmd.Parameters.Add(new SqlParameter("@PARTNO", creditReturn.PartNo == null ? System.DBNull.Value : (object)creditReturn.PartNo));
                             cmd.Parameters.Add(new SqlParameter("@QTYCRED", creditReturn.QtyCredited == null ? System.DBNull.Value : (object)creditReturn.QtyCredited));
                             cmd.Parameters.Add(new SqlParameter("@PARTSCHECK_PRTRTN_NO", creditReturn.PartsCheckCreditNo == null ? System.DBNull.Value : (object)creditReturn.PartsCheckCreditNo));
-                            List<GLAccount> tempAccMappings = accMappings;
-                            var acc = tempAccMappings.FirstOrDefault(am => am.NewAccount == (creditReturn.Account ?? " "));
+                            var acc = accMappings.FirstOrDefault(am => am.NewAccount == (creditReturn.Account ?? " "));
                             if (acc == null)
                             {
                                 cmd.Parameters.Add(new SqlParameter("@ACCOUNT", " "));
@@ -995,8 +944,7 @@ namespace FQ_Import_Export
                             {
                                 cmd.Parameters.Add(new SqlParameter("@ACCOUNT", acc.OldAccount ?? ""));
                             }
-                            List<Vendor> tempvendorOldIDs = vendorOldIDs;
-                            var vendor = tempvendorOldIDs.FirstOrDefault(vd => vd.Name == creditReturn.VendorName);
+                            var vendor = vendorOldIDs.FirstOrDefault(vd => vd.Name == creditReturn.VendorName);
                             if (vendor != null)
                             {
                                 cmd.Parameters.Add(new SqlParameter("@VENDOR_ID", vendor.LG_VendorID));
@@ -1005,8 +953,7 @@ namespace FQ_Import_Export
                             {
                                 cmd.Parameters.Add(new SqlParameter("@VENDOR_ID", System.DBNull.Value));
                             }
-                            List<CreditReturn> tempcreditReturnOldIDs = creditReturnOldIDs;
-                            var old = tempcreditReturnOldIDs.FirstOrDefault(i => i.CreditReturnID == creditReturn.CreditReturnID);
+                            var old = creditReturnOldIDs.FirstOrDefault(i => i.CreditReturnID == creditReturn.CreditReturnID);
                             if (old == null)//insert new one 
                             {
                                 if (!creditReturn.Deleted)

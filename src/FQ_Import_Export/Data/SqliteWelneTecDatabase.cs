@@ -1228,10 +1228,8 @@ namespace FQ_Import_Export
         public void SaveGLAccount(List<ImportExportService.GLAccount> gLAccounts)
         {
             WelneTecDatabase database = new WelneTecDatabase();
-            var accList = new List<ImportExportService.GLAccount>();
-            accList = database.GetOldAccount();
-            var mappingList = new List<ImportExportService.GLAccount>();
-            mappingList= GetAccMapping();
+            var accList = database.GetOldAccount();
+            var mappingList = GetAccMapping();
             using (var connection = new SQLiteConnection(_connectionString))
             {
                 connection.Open();
