@@ -581,7 +581,6 @@ namespace FQ_Import_Export
                 return;
             }
 
-            var quoteNo = _mainPageViewModel.QuoteNo;
             _fqDatabase.DeleteCredential();
             _fqDatabase.SaveMainPageViewModel(_mainPageViewModel);
             _passwordSalt = "";
@@ -654,7 +653,6 @@ namespace FQ_Import_Export
                 return;
             }
 
-            var quoteNo = _mainPageViewModel.QuoteNo;
             _logger.RecordMessage("Updating account mapping.", Log.MessageType.Trace);
             _fqDatabase.DeleteCredential();
             _fqDatabase.SaveMainPageViewModel(_mainPageViewModel);
@@ -674,11 +672,9 @@ namespace FQ_Import_Export
                 var fService = new ImportExportServiceClient();
 
                 WebServiceSetting webServiceSetting = _fqDatabase.GetWebServiceSetting(_environment);
-                var webServiceSettingName = "default";
                 if (webServiceSetting != null)
                 {
                     fService.Endpoint.Address = new System.ServiceModel.EndpointAddress(webServiceSetting.Url);
-                    webServiceSettingName = webServiceSetting.Name;
                 }
 
                 Dispatcher.BeginInvoke(DispatcherPriority.Normal, new SetWindowControlStatusDelegate(SetFormControlStatus), false);

@@ -35,15 +35,11 @@ namespace FQ_Import_Export
 
         public WebServiceSetting GetWebServiceSetting(string type)
         {
-            var webServiceSetting = new WebServiceSetting();
-
             using (var connection = new SQLiteConnection(_connectionString))
             {
                 connection.Open();
 
                 var sql = "select * from WebServiceSetting where type = @Type";
-                
-                var crypto = new SimpleCryptography();
 
                 using (var command = new SQLiteCommand(sql, connection))
                 {
@@ -55,7 +51,7 @@ namespace FQ_Import_Export
                         {
                             reader.Read();
 
-                            webServiceSetting = new WebServiceSetting
+                            var webServiceSetting = new WebServiceSetting
                             {
                                 Type = reader["Type"].ToString(),
                                 Name = reader["Name"].ToString(),
@@ -199,7 +195,6 @@ namespace FQ_Import_Export
             using (SQLiteConnection connection = new SQLiteConnection(_connectionString))
             {
                 connection.Open();
-                var crypto = new SimpleCryptography();
                 using (SQLiteCommand command = new SQLiteCommand(connection))
                 {
                     using (var transaction = connection.BeginTransaction())
@@ -343,7 +338,6 @@ namespace FQ_Import_Export
             using (SQLiteConnection connection = new SQLiteConnection(_connectionString))
             {
                 connection.Open();
-                var crypto = new SimpleCryptography();
                 using (SQLiteCommand command = new SQLiteCommand(connection))
                 {
                     using (var transaction = connection.BeginTransaction())
@@ -425,7 +419,6 @@ namespace FQ_Import_Export
             using (SQLiteConnection connection = new SQLiteConnection(_connectionString))
             {
                 connection.Open();
-                var crypto = new SimpleCryptography();
                 using (SQLiteCommand command = new SQLiteCommand(connection))
                 {
                     using (var transaction = connection.BeginTransaction())
@@ -1270,7 +1263,6 @@ namespace FQ_Import_Export
         public List<ImportExportService.GLAccount> GetAccMapping()
         {
             var gLAccounts = new List<ImportExportService.GLAccount>();
-            int i = 0;
             using (var connection = new SQLiteConnection(_connectionString))
             {
                 connection.Open();
@@ -1283,7 +1275,6 @@ namespace FQ_Import_Export
                         {
                             while (reader.Read())
                             {
-                                i++;
                                 var gLAccount = new ImportExportService.GLAccount
                                 {
                                     NewName = reader["NewName"].ToString(),
@@ -1383,7 +1374,6 @@ namespace FQ_Import_Export
             //Append column
             using (var cmd = new SQLiteCommand("ALTER TABLE " + QuoteIdentifier(tableName) + " ADD COLUMN " + QuoteIdentifier(columnName) + " CHAR(50)"))
             {
-                DataTable dtb = new DataTable();
                 cmd.Connection = sqlite_conn;
                 cmd.Connection.Open();
                 cmd.ExecuteNonQuery();
