@@ -41,7 +41,7 @@ namespace FQ_Import_Export
                                 cmd.Parameters.Add(new SqlParameter("@STATUS", gltran2.Status));
                                 cmd.Parameters.Add(new SqlParameter("@DR", gltran2.Debit));
                                 cmd.Parameters.Add(new SqlParameter("@CR", gltran2.Credit));
-                                cmd.Parameters.Add(new SqlParameter("@REMARKS", gltran2.Remarks.ToString().Substring(0, gltran2.Remarks.Length <= 30 ? gltran2.Remarks.Length : 30)));
+                                cmd.Parameters.Add(new SqlParameter("@REMARKS", gltran2.Remarks.Substring(0, gltran2.Remarks.Length <= 30 ? gltran2.Remarks.Length : 30)));
                                 cmd.Parameters.Add(new SqlParameter("@TRAN_KEY", gltran2.TransactionKey));
                                 cmd.Parameters.Add(new SqlParameter("@TRAN_CODE", gltran2.TransactionCode));
                                 var acc = accMappings.FirstOrDefault(am => am.NewAccount == (gltran2.Account ?? " "));
@@ -196,8 +196,8 @@ namespace FQ_Import_Export
                         foreach (Invoice invoice in invoices)
                         {
                             cmd.Parameters.Add(new SqlParameter("@fqID", invoice.InvoiceID.ToString()));
-                            string fqInvno = (invoiceNoPrefix + invoice.InvoiceNo + "/" + invoice.InvoiceType + invoice.Suffix).ToString().Substring(0, (invoiceNoPrefix + invoice.InvoiceNo + "/" + invoice.InvoiceType + invoice.Suffix).Length <= 12 ? (invoiceNoPrefix + invoice.InvoiceNo + "/" + invoice.InvoiceType + invoice.Suffix).Length : 12);
-                            cmd.Parameters.Add(new SqlParameter("@INVNO", (invoiceNoPrefix + invoice.InvoiceNo + "/" + invoice.InvoiceType + invoice.Suffix).ToString().Substring(0, (invoiceNoPrefix + invoice.InvoiceNo + "/" + invoice.InvoiceType + invoice.Suffix).Length <= 12 ? (invoiceNoPrefix + invoice.InvoiceNo + "/" + invoice.InvoiceType + invoice.Suffix).Length : 12)));
+                            string fqInvno = (invoiceNoPrefix + invoice.InvoiceNo + "/" + invoice.InvoiceType + invoice.Suffix).Substring(0, (invoiceNoPrefix + invoice.InvoiceNo + "/" + invoice.InvoiceType + invoice.Suffix).Length <= 12 ? (invoiceNoPrefix + invoice.InvoiceNo + "/" + invoice.InvoiceType + invoice.Suffix).Length : 12);
+                            cmd.Parameters.Add(new SqlParameter("@INVNO", fqInvno));
                             cmd.Parameters.Add(new SqlParameter("@INVDATE", invoice.InvoiceDate));
                             cmd.Parameters.Add(new SqlParameter("@AMOUNT", invoice.TotalExGST));
                             cmd.Parameters.Add(new SqlParameter("@GST_AMT", invoice.GST));
@@ -207,7 +207,7 @@ namespace FQ_Import_Export
                             cmd.Parameters.Add(new SqlParameter("@PARTS", invoice.PartsTotal));
                             cmd.Parameters.Add(new SqlParameter("@MISC", invoice.MiscTotal == null ? System.DBNull.Value : (object)invoice.MiscTotal));
                             cmd.Parameters.Add(new SqlParameter("@EXTRA_CHG", invoice.ExtraCharge == null ? System.DBNull.Value : (object)invoice.ExtraCharge));
-                            cmd.Parameters.Add(new SqlParameter("@REFERENCE", invoice.Reference.ToString().Substring(0, invoice.Reference.Length <= 20 ? invoice.Reference.Length : 20)));
+                            cmd.Parameters.Add(new SqlParameter("@REFERENCE", invoice.Reference.Substring(0, invoice.Reference.Length <= 20 ? invoice.Reference.Length : 20)));
                             cmd.Parameters.Add(new SqlParameter("@INVTYPE", invoice.InvoiceType == 5 && invoice.InvoiceType != null ? "Q" : invoice.InvoiceType.ToString()));
                             cmd.Parameters.Add(new SqlParameter("@GST_PAID", invoice.GSTPaidDate == null ? System.DBNull.Value : (object)invoice.GSTPaidDate));
                             cmd.Parameters.Add(new SqlParameter("@INV_REMARK", invoice.InvoiceRemark == null ? System.DBNull.Value : (object)invoice.InvoiceRemark));
@@ -310,12 +310,12 @@ namespace FQ_Import_Export
                         foreach (InvoiceItem invoiceItem in invoiceItems)
                         {
                             cmd.Parameters.Add(new SqlParameter("@fqID", invoiceItem.InvoiceItemID.ToString()));
-                            cmd.Parameters.Add(new SqlParameter("@INVNO", "ELLADEX" + invoiceItem.InvoiceNo));
+                            cmd.Parameters.Add(new SqlParameter("@INVNO", invoiceNoPrefix + invoiceItem.InvoiceNo));
                             cmd.Parameters.Add(new SqlParameter("@SCRIPT", invoiceItem.InvoiceItemDesc));
-                            cmd.Parameters.Add(new SqlParameter("@AMOUNT", invoiceItem.TotalExGST == null ? (decimal?)0 : invoiceItem.TotalExGST));
+                            cmd.Parameters.Add(new SqlParameter("@AMOUNT", invoiceItem.TotalExGST == null ? 0 : invoiceItem.TotalExGST));
                             cmd.Parameters.Add(new SqlParameter("@GST_AMT", invoiceItem.GST));
                             cmd.Parameters.Add(new SqlParameter("@TOTALAMT", invoiceItem.TotalIncGST));
-                            cmd.Parameters.Add(new SqlParameter("@QTY", invoiceItem.Quantity == null ? (int?)0 : invoiceItem.Quantity));
+                            cmd.Parameters.Add(new SqlParameter("@QTY", invoiceItem.Quantity == null ? 0 : invoiceItem.Quantity));
                             var acc = accMappings.FirstOrDefault(am => am.NewAccount == (invoiceItem.InvoiceGLCode ?? " "));
                             if (acc == null)
                             {
@@ -401,8 +401,8 @@ namespace FQ_Import_Export
                             var invoice = invoiceOldIDs.FirstOrDefault(vd => vd.LG_InvoiceNo == (invoiceNoPrefix + invoicePayment.InvoiceNo).Substring(0, (invoiceNoPrefix + invoicePayment.InvoiceNo).Length <= 12 ? (invoiceNoPrefix + invoicePayment.InvoiceNo).Length : 12));
                             if (invoice != null)
                             {
-                                cmd.Parameters.Add(new SqlParameter("@CUST_ID", invoice.LG_CustomerID == null ? (int?)0 : invoice.LG_CustomerID));
-                                cmd.Parameters.Add(new SqlParameter("@INSURER_ID", invoice.LG_InsurerID == null ? (int?)0 : invoice.LG_InsurerID));
+                                cmd.Parameters.Add(new SqlParameter("@CUST_ID", invoice.LG_CustomerID == null ? 0 : invoice.LG_CustomerID));
+                                cmd.Parameters.Add(new SqlParameter("@INSURER_ID", invoice.LG_InsurerID == null ? 0 : invoice.LG_InsurerID));
                             }
                             else
                             {
@@ -467,7 +467,7 @@ namespace FQ_Import_Export
                         {
                             cmd.Parameters.Add(new SqlParameter("@fqID", creditorinvoice.CreditorInvoiceID.ToString()));
                             string invno = invoiceNoPrefix + creditorinvoice.InvoiceNo.ToString();//PanelCows add 'ELLADEX' prefix
-                            invno = invno.ToString().Substring(0, invno.Length <= 12 ? invno.Length : 12);
+                            invno = invno.Substring(0, invno.Length <= 12 ? invno.Length : 12);
 
                             cmd.Parameters.Add(new SqlParameter("@INVDATE", creditorinvoice.InvoiceDate));
                             cmd.Parameters.Add(new SqlParameter("@GST_PAID", creditorinvoice.GSTPaid == null ? System.DBNull.Value : (object)creditorinvoice.GSTPaid));
@@ -505,7 +505,7 @@ namespace FQ_Import_Export
                             {
                                 for (var c = 'A'; c < 'Z'; c++)
                                 {
-                                    string invnoTemp = invno.ToString().Substring(0, invno.Length <= 10 ? invno.Length : 10)+"-"+c.ToString();
+                                    string invnoTemp = invno.Substring(0, invno.Length <= 10 ? invno.Length : 10)+"-"+c.ToString();
                                     
                                     if (creditorOldIDs.FirstOrDefault(i => i.CreditorInvoiceID != creditorinvoice.CreditorInvoiceID && i.InvoiceNo == invnoTemp) == null && !invnosProcess.Contains(invnoTemp))
                                     {
@@ -514,7 +514,7 @@ namespace FQ_Import_Export
                                     }
                                 }
                             }
-                            cmd.Parameters.Add(new SqlParameter("@INVNO", invno.ToString().Substring(0, invno.Length <= 12 ? invno.Length : 12)));
+                            cmd.Parameters.Add(new SqlParameter("@INVNO", invno.Substring(0, invno.Length <= 12 ? invno.Length : 12)));
                             if (old == null)//insert new one 
                             {
                                 if (!creditorinvoice.Deleted)
@@ -575,8 +575,8 @@ namespace FQ_Import_Export
                         {
                             cmd.Parameters.Add(new SqlParameter("@fqID", creditorInvoiceItem.CreditorInvoiceItemID.ToString()));
                             string invno = invoiceNoPrefix + creditorInvoiceItem.InvoiceNo;//PanelCows add 'ELLADEX' prefix
-                            cmd.Parameters.Add(new SqlParameter("@INVNO", invno.ToString().Substring(0, invno.Length <= 12 ? invno.Length : 12)));
-                            cmd.Parameters.Add(new SqlParameter("@DESCRIPT", creditorInvoiceItem.ItemDesc.ToString().Substring(0, creditorInvoiceItem.ItemDesc.Length <= 40 ? creditorInvoiceItem.ItemDesc.Length : 40)));
+                            cmd.Parameters.Add(new SqlParameter("@INVNO", invno.Substring(0, invno.Length <= 12 ? invno.Length : 12)));
+                            cmd.Parameters.Add(new SqlParameter("@DESCRIPT", creditorInvoiceItem.ItemDesc.Substring(0, creditorInvoiceItem.ItemDesc.Length <= 40 ? creditorInvoiceItem.ItemDesc.Length : 40)));
                             cmd.Parameters.Add(new SqlParameter("@AMOUNT", creditorInvoiceItem.AmountExGST));
                             cmd.Parameters.Add(new SqlParameter("@GST_AMT", creditorInvoiceItem.GST));
                             cmd.Parameters.Add(new SqlParameter("@TOTALAMT", creditorInvoiceItem.AmountIncGST));
@@ -665,14 +665,14 @@ namespace FQ_Import_Export
                         {
                             cmd.Parameters.Add(new SqlParameter("@fqID", creditorPayment.CreditorPaymentID.ToString()));
                             string invno = (creditorPayment.InvoiceNo == null ? "" : invoiceNoPrefix + creditorPayment.InvoiceNo);//PanelCows add 'ELLADEX' prefix
-                            invno = invno.ToString().Substring(0, invno.Length <= 12 ? invno.Length : 12);
+                            invno = invno.Substring(0, invno.Length <= 12 ? invno.Length : 12);
 
-                            cmd.Parameters.Add(new SqlParameter("@INVNO", invno.ToString().Substring(0, invno.Length <= 12 ? invno.Length : 12)));
+                            cmd.Parameters.Add(new SqlParameter("@INVNO", invno.Substring(0, invno.Length <= 12 ? invno.Length : 12)));
                             cmd.Parameters.Add(new SqlParameter("@PAID", creditorPayment.Paid == null ? System.DBNull.Value : (object)creditorPayment.Paid));
                             cmd.Parameters.Add(new SqlParameter("@PAYDATE", creditorPayment.PayDate == null ? System.DBNull.Value : (object)creditorPayment.PayDate));
                             cmd.Parameters.Add(new SqlParameter("@CHEQUE", creditorPayment.Cheque == null ? System.DBNull.Value : (object)creditorPayment.Cheque));
-                            cmd.Parameters.Add(new SqlParameter("@REF_NO", creditorPayment.ReferenceNo.ToString().Substring(0, creditorPayment.ReferenceNo.Length <= 10 ? creditorPayment.ReferenceNo.Length : 10)));
-                            cmd.Parameters.Add(new SqlParameter("@TAX_WH", creditorPayment.TaxWh == null ? (decimal?)0 : creditorPayment.TaxWh));
+                            cmd.Parameters.Add(new SqlParameter("@REF_NO", creditorPayment.ReferenceNo.Substring(0, creditorPayment.ReferenceNo.Length <= 10 ? creditorPayment.ReferenceNo.Length : 10)));
+                            cmd.Parameters.Add(new SqlParameter("@TAX_WH", creditorPayment.TaxWh == null ? 0 : creditorPayment.TaxWh));
                             cmd.Parameters.Add(new SqlParameter("@FACTORING", creditorPayment.Factoring == null ? System.DBNull.Value : (object)Convert.ToInt16(creditorPayment.Factoring)));
                             cmd.Parameters.Add(new SqlParameter("@GST_PAID", creditorPayment.GSTPaid == null ? System.DBNull.Value : (object)creditorPayment.GSTPaid));
                             cmd.Parameters.Add(new SqlParameter("@GST_AMT", creditorPayment.GSTAmount == null ? System.DBNull.Value : (object)creditorPayment.GSTAmount));
@@ -805,7 +805,7 @@ namespace FQ_Import_Export
                         foreach (Customer customer in Customers)
                         {
                             cmd.Parameters.Add(new SqlParameter("@fqID", customer.CustomerID.ToString()));
-                            cmd.Parameters.Add(new SqlParameter("@NAME", customer.FullName.ToString().Substring(0, customer.FullName.Length <= 35 ? customer.FullName.Length : 35)));
+                            cmd.Parameters.Add(new SqlParameter("@NAME", customer.FullName.Substring(0, customer.FullName.Length <= 35 ? customer.FullName.Length : 35)));
                             cmd.Parameters.Add(new SqlParameter("@FIRSTNAME", " "));
                             cmd.Parameters.Add(new SqlParameter("@CUST_ABN", customer.ABN == null ? System.DBNull.Value : (object)customer.ABN));
                             cmd.Parameters.Add(new SqlParameter("@Street", customer.Street == null ? System.DBNull.Value : (object)customer.Street));
@@ -864,16 +864,16 @@ namespace FQ_Import_Export
                             cmd.Parameters.Add(new SqlParameter("@PNET", insurer.PNET));
                             cmd.Parameters.Add(new SqlParameter("@EXCESS_GST", insurer.ExcessGST == null ? System.DBNull.Value : (object)insurer.ExcessGST));
                             cmd.Parameters.Add(new SqlParameter("@LABOURTYPE", insurer.LabourType == null ? System.DBNull.Value : (object)insurer.LabourType));
-                            cmd.Parameters.Add(new SqlParameter("@PANEL_CON1", insurer.PanelCons == null ? (decimal?)0 : insurer.PanelCons));
-                            cmd.Parameters.Add(new SqlParameter("@PANEL_CON2", insurer.PanelConsMin == null ? (decimal?)0 : insurer.PanelConsMin));
-                            cmd.Parameters.Add(new SqlParameter("@PAINT_CON", insurer.PaintCons == null ? (decimal?)0 : insurer.PaintCons));
+                            cmd.Parameters.Add(new SqlParameter("@PANEL_CON1", insurer.PanelCons == null ? 0 : insurer.PanelCons));
+                            cmd.Parameters.Add(new SqlParameter("@PANEL_CON2", insurer.PanelConsMin == null ? 0 : insurer.PanelConsMin));
+                            cmd.Parameters.Add(new SqlParameter("@PAINT_CON", insurer.PaintCons == null ? 0 : insurer.PaintCons));
                             cmd.Parameters.Add(new SqlParameter("@VERO_BRAND", insurer.VeroBrand == null ? System.DBNull.Value : (object)insurer.VeroBrand));
-                            cmd.Parameters.Add(new SqlParameter("@PDR_TYPE", insurer.PDRType == null ? (int?)-1 : insurer.PDRType));
+                            cmd.Parameters.Add(new SqlParameter("@PDR_TYPE", insurer.PDRType == null ? -1 : insurer.PDRType));
                             cmd.Parameters.Add(new SqlParameter("@AUTOPAINTLOADING", insurer.AutoPaintLoading == null ? System.DBNull.Value : (object)insurer.AutoPaintLoading));
                             cmd.Parameters.Add(new SqlParameter("@QUOTEMETHOD", insurer.QuotingMethod == null ? System.DBNull.Value : (object)insurer.QuotingMethod));
-                            cmd.Parameters.Add(new SqlParameter("@MARKUPSECOND", insurer.UsedMarkup == null ? (decimal?)0 : insurer.UsedMarkup));
-                            cmd.Parameters.Add(new SqlParameter("@MARKUPRECORE", insurer.RecoreMarkup == null ? (decimal?)0 : insurer.RecoreMarkup));
-                            cmd.Parameters.Add(new SqlParameter("@MARKUPAFTERMARKET", insurer.AfterMarketMarkup == null ? (decimal?)0 : insurer.AfterMarketMarkup));
+                            cmd.Parameters.Add(new SqlParameter("@MARKUPSECOND", insurer.UsedMarkup == null ? 0 : insurer.UsedMarkup));
+                            cmd.Parameters.Add(new SqlParameter("@MARKUPRECORE", insurer.RecoreMarkup == null ? 0 : insurer.RecoreMarkup));
+                            cmd.Parameters.Add(new SqlParameter("@MARKUPAFTERMARKET", insurer.AfterMarketMarkup == null ? 0 : insurer.AfterMarketMarkup));
                             cmd.Parameters.Add(new SqlParameter("@Street", insurer.Street == null ? System.DBNull.Value : (object)insurer.Street));
                             cmd.Parameters.Add(new SqlParameter("@Suburb", insurer.Suburb == null ? System.DBNull.Value : (object)insurer.Suburb));
                             cmd.Parameters.Add(new SqlParameter("@Phone", insurer.Phone == null ? System.DBNull.Value : (object)insurer.Phone));
@@ -1403,8 +1403,8 @@ namespace FQ_Import_Export
                     {
                         cmd.Transaction = sqlTran;
                         cmd.CommandText = "select count(*) from information_schema.columns where column_name=@columnName and table_name=@tableName";
-                        cmd.Parameters.Add(new SqlParameter("@columnName", (object)columnName ?? ""));
-                        cmd.Parameters.Add(new SqlParameter("@tableName", (object)tableName ?? ""));
+                        cmd.Parameters.Add(new SqlParameter("@columnName", columnName ?? ""));
+                        cmd.Parameters.Add(new SqlParameter("@tableName", tableName ?? ""));
                         int count = (int)cmd.ExecuteScalar();
                         cmd.Parameters.Clear();
                         sqlTran.Commit();
