@@ -17,7 +17,7 @@ namespace FQ_Import_Export
         {
         }
 
-        #region 1. Record import
+        #region Record import
         public void insertGltran2(List<GLDetail> gltran2s)
         {
             List<GLAccount> accMappings = _fqLiteDB.GetAccMapping();
@@ -994,7 +994,7 @@ namespace FQ_Import_Export
         }
         #endregion
 
-        #region 2.all objects new IDs
+        #region All objects new IDs
         public List<Vendor> GetVendorNewID()
         {
             List<Vendor> vendors = new List<Vendor>();
