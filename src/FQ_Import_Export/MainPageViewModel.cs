@@ -9,7 +9,6 @@ namespace FQ_Import_Export
         private string _password;
         private bool _skipSupplementary;
         private bool _skipImages;
-        private string _quoteNo;
         private string _status;
 
         public event PropertyChangedEventHandler PropertyChanged;
@@ -42,12 +41,6 @@ namespace FQ_Import_Export
         {
             get { return _skipImages; }
             set { _skipImages = value; OnPropertyChanged("SkipImages"); }
-        }
-
-        public string QuoteNo
-        {
-            get { return _quoteNo; }
-            set { _quoteNo = value; OnPropertyChanged("QuoteNo"); }
         }
 
         public string Status
