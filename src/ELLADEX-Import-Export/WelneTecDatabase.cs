@@ -121,23 +121,23 @@ namespace FQ_Import_Export
                             cmd.Parameters.Add(new SqlParameter("@CLEARED", uncleared.Cleared));
                             cmd.Parameters.Add(new SqlParameter("@TRAN_KEY", uncleared.TransactionKey));
                             cmd.Parameters.Add(new SqlParameter("@TRAN_CODE", uncleared.TransactionCode == null ? System.DBNull.Value : (object)uncleared.TransactionCode));
-                            var acc1 = accMappings.FirstOrDefault(am => am.NewAccount == (uncleared.Banked ?? " "));
-                            if (acc1 == null)
+                            var bankedAcc = accMappings.FirstOrDefault(am => am.NewAccount == (uncleared.Banked ?? " "));
+                            if (bankedAcc == null)
                             {
                                 cmd.Parameters.Add(new SqlParameter("@BANKED", " "));
                             }
                             else
                             {
-                                cmd.Parameters.Add(new SqlParameter("@BANKED", acc1.OldAccount ?? ""));
+                                cmd.Parameters.Add(new SqlParameter("@BANKED", bankedAcc.OldAccount ?? ""));
                             }
-                            var acc2 = accMappings.FirstOrDefault(am => am.NewAccount == (uncleared.Account ?? " "));
-                            if (acc2 == null)
+                            var acc = accMappings.FirstOrDefault(am => am.NewAccount == (uncleared.Account ?? " "));
+                            if (acc == null)
                             {
                                 cmd.Parameters.Add(new SqlParameter("@ACCOUNT", " "));
                             }
                             else
                             {
-                                cmd.Parameters.Add(new SqlParameter("@ACCOUNT", acc2.OldAccount ?? ""));
+                                cmd.Parameters.Add(new SqlParameter("@ACCOUNT", acc.OldAccount ?? ""));
                             }
                             var old = unclearedOldIDs.FirstOrDefault(i => i.UnclearedID == uncleared.UnclearedID);
                             if (old == null)//insert new one 
