@@ -299,7 +299,7 @@ namespace FQ_Import_Export
             }
             #endregion
 
-            #region Submit creditorpayments
+            #region download CreditorPayment
             AppendLog(" ");
             AppendLog("downloading CreditorPayment..");
 
@@ -315,7 +315,7 @@ namespace FQ_Import_Export
             }
             #endregion
 
-            #region Submit creditor
+            #region download CreditorInvoice
             AppendLog(" ");
             AppendLog("downloading CreditorInvoice..");
 
@@ -682,7 +682,7 @@ namespace FQ_Import_Export
                 if (validateLogin(companyLoginId, username, password))
                 {
 
-                    #region Submit AT_GLAccount
+                    #region download AT_GLAccount
                     AppendLog(" ");
                     AppendLog("downloading GLAccount..");
 

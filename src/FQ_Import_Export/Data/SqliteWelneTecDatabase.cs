@@ -1217,7 +1217,7 @@ namespace FQ_Import_Export
         }
 
 
-        #region New GL acoount
+        #region New GL account
         public void SaveGLAccount(List<ImportExportService.GLAccount> gLAccounts)
         {
             WelneTecDatabase database = new WelneTecDatabase();
