@@ -979,7 +979,7 @@ namespace FQ_Import_Export
                                 }
                                 else
                                 {
-                                    cmd.CommandText = "update CRRETURN set CRNO=@CRNO,CRDATE=@CRDATE,RECDATE=@RECDATE,RET=@RET,ACCOUNT=@ACCOUNT,TOTALAMT=@TOTALAMT,GST_AMT=@GST_AMT,\r\n                                                                       AMOUNT=@AMOUNT,SCRIPT=@SCRIPT,PARTNO=@PARTNO,QTYCRED=@QTYCRED,PARTSCHECK_PRTRTN_NO=@PARTSCHECK_PRTRTN_NO where fqID=@fqID";
+                                    cmd.CommandText = "update CRRETURN set CRNO=@CRNO,CRDATE=@CRDATE,RECDATE=@RECDATE,RET=@RET,ACCOUNT=@ACCOUNT,TOTALAMT=@TOTALAMT,GST_AMT=@GST_AMT,\r\n                                                                       AMOUNT=@AMOUNT,SCRIPT=@SCRIPT,PARTNO=@PARTNO,QTYCRED=@QTYCRED,PARTSCHECK_PRTRTN_NO=@PARTSCHECK_PRTRTN_NO,Vendor_ID=@VENDOR_ID where fqID=@fqID";
                                 }
                             }
                             cmd.ExecuteNonQuery();
@@ -1421,8 +1421,8 @@ namespace FQ_Import_Export
         public void AddColumn(string tableName, string columnName)
         {
             string sql = "ALTER TABLE " + tableName + " ADD " + columnName + " varchar(40)";
-            LocalDBConnection cnn = new LocalDBConnection();
-            SqlCommand cmd = new SqlCommand(sql, cnn.PanelSQLConnection);
+            using (LocalDBConnection cnn = new LocalDBConnection())
+            using (SqlCommand cmd = new SqlCommand(sql, cnn.PanelSQLConnection))
             try
             {
                 cmd.ExecuteNonQuery();

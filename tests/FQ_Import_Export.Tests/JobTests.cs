@@ -21,7 +21,7 @@ namespace FQ_Import_Export.Tests
             CreditReturnId = Guid.NewGuid(), DebitId = Guid.NewGuid(), CreditId = Guid.NewGuid(), UnclearedId = Guid.NewGuid();
 
         /// <summary>A company with a record of each of the 13 kinds, linked as the service links them.</summary>
-        private static object Company(string id, decimal invoiceTotal = 110m, bool invoiceItemDeleted = false) => TestSite.Company(id, 1.0m,
+        private static object Company(string id, decimal invoiceTotal = 110m, bool invoiceItemDeleted = false, string creditReturnVendor = "Parts Direct") => TestSite.Company(id, 1.0m,
             new List<GLAccount> { new GLAccount { NewAccount = "1-1100", NewName = "Cheque Account" }, new GLAccount { NewAccount = "4-1000", NewName = "Sales" } },
             new List<Vendor> { new Vendor { VendorID = VendorId, Name = "Parts Direct", VendorGLCode = "1-1100", Discount = 2.5m, Street = "1 Main St" },
                 new Vendor { VendorID = Guid.NewGuid(), Name = "Ghost Supplies", Deleted = true } },
@@ -41,7 +41,7 @@ namespace FQ_Import_Export.Tests
             new List<CreditorPayment> { new CreditorPayment { CreditorPaymentID = CreditorPaymentId, InvoiceNo = "500", Paid = 220m, PayDate = Day,
                 Cheque = "CHQ500", ReferenceNo = "R500", BankAccount = "1-1100" } },
             new List<CreditReturn> { new CreditReturn { CreditReturnID = CreditReturnId, CreditNo = "CR1", CreditDate = Day, Account = "1-1100",
-                Amount = 10m, GSTAmount = 1m, TotalAmount = 11m, VendorName = "Parts Direct" } },
+                Amount = 10m, GSTAmount = 1m, TotalAmount = 11m, VendorName = creditReturnVendor } },
             new List<GLDetail> {
                 new GLDetail { GLDetailID = DebitId, Account = "1-1100", Debit = 110m, TransactionDate = Day, TransactionType = "INV", Remarks = "Inv # 7", TransactionKey = "K7", Status = "P" },
                 new GLDetail { GLDetailID = CreditId, Account = "4-1000", Credit = 110m, TransactionDate = Day, TransactionType = "INV", Remarks = "Inv # 7", TransactionKey = "K7", Status = "P" } },
@@ -85,14 +85,16 @@ namespace FQ_Import_Export.Tests
                 fService.GetUnExportUnclearedByCompanyID("C1") }, Assert.Empty);
             Assert.Empty(_site.Staging.GetDebtors());
 
-            // the service serves them again, the invoice changed and its item deleted
-            _site.StartService(Company("C1", invoiceTotal: 121m, invoiceItemDeleted: true));
+            // the service serves them again, the invoice changed, its item deleted and the credit return's vendor changed
+            TestSite.ExecutePanel("insert into Vendor (NAME) values ('Paint Co')");
+            _site.StartService(Company("C1", invoiceTotal: 121m, invoiceItemDeleted: true, creditReturnVendor: "Paint Co"));
             _site.Staging.ClearAllTables();
             _site.DownloadAndSaveSqlite(_site.Client(), "C1");
             _site.ReadAndSaveLocalDB();
 
             Assert.Equal(121m, Convert.ToDecimal(Assert.Single(TestSite.PanelRows("Debtor"))["TOTALAMT"]));
             Assert.Empty(TestSite.PanelRows("Debtor2"));
+            Assert.Equal(Convert.ToInt32(TestSite.PanelRows("Vendor").Single(v => (string)v["NAME"] == "Paint Co")["VENDOR_ID"]), Convert.ToInt32(Assert.Single(TestSite.PanelRows("CRRETURN"))["VENDOR_ID"]));
             Assert.Empty(_site.Staging.GetExportLog(true));
             Assert.Contains(InvoiceId, _site.Staging.GetExportLog(false));
             Assert.Contains(InvoiceItemId, _site.Staging.GetExportLog(false));
@@ -168,6 +170,7 @@ namespace FQ_Import_Export.Tests
 
             _site.Panel.AddColumn("GLTRAN2", "fqID");
 
+            Assert.Equal(0, TestSite.OpenHandles("panel.db"));
             Assert.True(_site.Panel.IfColumnExist("GLTRAN2", "fqID"));
             Assert.True(_site.Panel.IfColumnExist("gltran2", "FQID"));
         }

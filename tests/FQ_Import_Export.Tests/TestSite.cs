@@ -152,6 +152,10 @@ namespace FQ_Import_Export.Tests
             }
         }
 
+        /// <summary>How many of this process's open files (Linux: /proc/self/fd) are this file beside the tests.</summary>
+        public static int OpenHandles(string file) =>
+            new DirectoryInfo("/proc/self/fd").GetFileSystemInfos().Count(fd => fd.LinkTarget == Path.Combine(AppContext.BaseDirectory, file));
+
         public static void ExecutePanel(string sql)
         {
             using (var cnn = new LocalDBConnection())
