@@ -183,6 +183,7 @@ namespace FQ_Import_Export
                     AppendLog("Download completed.");
                     Dispatcher.BeginInvoke(DispatcherPriority.Normal, new PopupNotificationDelegate(ShowPopUpNotification), "Download completed", BalloonIcon.Info);
                 }
+                fService.Close();
 
                 Dispatcher.BeginInvoke(DispatcherPriority.Normal, new SetWindowControlStatusDelegate(SetFormControlStatus), true);
             }
@@ -439,6 +440,7 @@ namespace FQ_Import_Export
             }
 
             #endregion
+            fService.Close();
         }
 
 
@@ -699,6 +701,7 @@ namespace FQ_Import_Export
                     #endregion
                     Dispatcher.BeginInvoke(DispatcherPriority.Normal, new PopupNotificationDelegate(ShowPopUpNotification), "Download completed", BalloonIcon.Info);
                 }
+                fService.Close();
 
                 Dispatcher.BeginInvoke(DispatcherPriority.Normal, new SetWindowControlStatusDelegate(SetFormControlStatus), true);
 
@@ -749,6 +752,7 @@ namespace FQ_Import_Export
                 var passwordhash = simpleCrypt.GetSwcSha1(password + _passwordSalt);
 
                 int loginStatus = fService.ValidateLogin(companyLoginId, username, passwordhash,Convert.ToDecimal(AssemblyResolver.GetVersion()));
+                fService.Close();
 
 
                 if (loginStatus == 1)

@@ -115,6 +115,18 @@ namespace FQ_Import_Export.Tests
         }
 
         [Fact]
+        public void StartImport_AddsVendorNameToAnOlderStagingDatabaseAndLeavesItClosed()
+        {
+            TestSite.ExecuteStaging("alter table Crreturn drop column VendorName");
+
+            if (!_site.Staging.IfColumnExist("Crreturn", "VendorName")) // MainPage.AddSqliteCol
+                _site.Staging.AddColumn("Crreturn", "VendorName");
+
+            Assert.Equal(0, TestSite.OpenHandles("WelneTecImportExport.db"));
+            Assert.True(_site.Staging.IfColumnExist("Crreturn", "VendorName"));
+        }
+
+        [Fact]
         public void UpdateMapping_MapsGLAccountsByNameOnce()
         {
             TestSite.ExecutePanel("insert into GLACCT (ACCOUNT, NAME) values ('100', 'Cheque Account')");

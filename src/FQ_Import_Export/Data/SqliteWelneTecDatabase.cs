@@ -1346,6 +1346,7 @@ namespace FQ_Import_Export
             sqlite_conn = new SQLiteConnection(_connectionString);
 
             // Test to see if the column is in the table and return if so
+            using (sqlite_conn)
             using (var cmd = new SQLiteCommand("PRAGMA table_info(" + QuoteIdentifier(tableName) + ");"))
             {
                 DataTable dtb = new DataTable();
@@ -1362,7 +1363,7 @@ namespace FQ_Import_Export
                 catch (Exception)
                 {                    
                 }
-                return true;
+                return false;
             }
         }
 
@@ -1372,6 +1373,7 @@ namespace FQ_Import_Export
             sqlite_conn = new SQLiteConnection(_connectionString);
 
             //Append column
+            using (sqlite_conn)
             using (var cmd = new SQLiteCommand("ALTER TABLE " + QuoteIdentifier(tableName) + " ADD COLUMN " + QuoteIdentifier(columnName) + " CHAR(50)"))
             {
                 cmd.Connection = sqlite_conn;
